@@ -1,0 +1,94 @@
+using System;
+
+/// <summary>
+/// Per-player round controller for player 3. Its state cycles "Begin" to "playerBttnPressed" to
+/// "SearchBttnShown" and back to "Begin" on a correct touch.
+/// </summary>
+[Serializable]
+public class d0a_Event_Handler_P3 : UnityEngine.MonoBehaviour {
+	[NonSerialized] public static string eventHandler3;
+	[NonSerialized] public static UnityEngine.Texture currentSearchBttn3;
+	public float priorEventTime3;
+	[NonSerialized] public static float thisEventTime3;
+	
+	public virtual void Update() {
+		// While any of the four players is paused, this button's collider is off, so touches
+		// cannot reach it.
+		if (d3f_pause_bttn_P1.pauseBttnStateP1 != 0 || d3f_pause_bttn_P2.pauseBttnStateP2 != 0 || d3f_pause_bttn_P3.pauseBttnStateP3 != 0 || d3f_pause_bttn_P4.pauseBttnStateP4 != 0) {
+			((UnityEngine.Component)this).gameObject.collider.enabled = false;
+		} else {
+			((UnityEngine.Component)this).gameObject.collider.enabled = true;
+		}
+		// Each frame the timer is at or below zero, unpaused and in game, 5 points are lost. The
+		// loss depends on frame rate, not on seconds.
+		if (!(d3b_Time_Counter_P3.timeP3ValueCalc > 0) && c0_Pre_Game_Details_GUI.gameState == "inGame" && d3f_pause_bttn_P1.pauseBttnStateP1 == 0 && d3f_pause_bttn_P2.pauseBttnStateP2 == 0 && d3f_pause_bttn_P3.pauseBttnStateP3 == 0 && d3f_pause_bttn_P4.pauseBttnStateP4 == 0) {
+			d2a_Score_Counter_P3.scoreP3Value += (0 - 5);
+		}
+		if (eventHandler3 == "Begin" && c0_Pre_Game_Details_GUI.gameState == "inGame") {
+			if (d1a_Touch_Handler1.hitObject1 == ((UnityEngine.Component)this).gameObject || d1a_Touch_Handler2.hitObject2 == ((UnityEngine.Component)this).gameObject) {
+				eventHandler3 = "playerBttnPressed";
+				// Only one success sound per player at a time. A press while "Pos Sound3" still
+				// exists plays nothing.
+				if (UnityEngine.GameObject.Find("Pos Sound3") == null) {
+					var soundGameObject = new UnityEngine.GameObject("Pos Sound3");
+					var soundEffect = (UnityEngine.AudioClip)Boo.Lang.Runtime.RuntimeServices.Coerce(d3_AssignMaterials.posSoundsArray[UnityEngine.Random.Range(0, d3_AssignMaterials.posSoundsArray.length)], typeof(UnityEngine.AudioClip));
+					soundGameObject.transform.position = new UnityEngine.Vector3(0, 10000, 0);
+					var clipSoundComponent = (UnityEngine.AudioSource)soundGameObject.AddComponent(typeof(UnityEngine.AudioSource));
+					clipSoundComponent.clip = soundEffect;
+					clipSoundComponent.volume = 1;
+					clipSoundComponent.loop = false;
+					clipSoundComponent.Play();
+					// The sound object is removed once the clip has finished.
+					UnityEngine.Object.Destroy(soundGameObject, soundEffect.length);
+				}
+			}
+		}
+		// Runs for a single frame: it always ends by setting "SearchBttnShown".
+		if (eventHandler3 == "playerBttnPressed" && c0_Pre_Game_Details_GUI.gameState == "inGame") {
+			var initiateMaterial = new AssignMaterials();
+			initiateMaterial.playerSearchBttn(c0_Pre_Game_Details_GUI.tempthemeSelection, "3", c0_Pre_Game_Details_GUI.tempP3Handed);
+			// On the first round, both the timer and the round length start from eventStartP3.
+			if (c0_Pre_Game_Details_GUI.eventCountP3 == 0) {
+				d3b_Time_Counter_P3.timeP3ValueCalc = c0_Pre_Game_Details_GUI.eventStartP3;
+				thisEventTime3 = c0_Pre_Game_Details_GUI.eventStartP3;
+			}
+			if (c0_Pre_Game_Details_GUI.eventCountP3 > 0) {
+				priorEventTime3 = thisEventTime3;
+				// Each round is shortened by eventTimeAllocation. For example, with 0.2 and a
+				// prior round of 10, the new round is 8.
+				thisEventTime3 = priorEventTime3 * (1 - c0_Pre_Game_Details_GUI.eventTimeAllocation);
+				if (!(d3b_Time_Counter_P3.timeP3ValueCalc > 0)) {
+					// If time ran out, no points are scored and the shortened length is used as
+					// is.
+					d3b_Time_Counter_P3.timeP3ValueCalc = thisEventTime3;
+					d2a_Score_Counter_P3.scoreP3Value += 0;
+				} else {
+					if (!(d3b_Time_Counter_P3.timeP3ValueCalc <= 0)) {
+						d2a_Score_Counter_P3.scoreP3Value += (c0_Pre_Game_Details_GUI.maxScorePerEvent * (d3b_Time_Counter_P3.timeP3ValueCalc / priorEventTime3));
+						// Time left restores part of the cut. With prior 10, new 8 and 5 left, the
+						// score gains maxScorePerEvent * 0.5, and the length becomes 8 + 2 * 0.5 =
+						// 9.
+						thisEventTime3 += ((priorEventTime3 - thisEventTime3) * (1 - (d3b_Time_Counter_P3.timeP3ValueCalc / priorEventTime3)));
+						d3b_Time_Counter_P3.timeP3ValueCalc = thisEventTime3;
+					}
+				}
+			}
+			eventHandler3 = "SearchBttnShown";
+			// The count must rise after the branch above, so the first round is the only one that
+			// takes the eventCountP3 == 0 path.
+			c0_Pre_Game_Details_GUI.eventCountP3 += 1;
+		}
+		if (eventHandler3 == "SearchBttnShown" && c0_Pre_Game_Details_GUI.gameState == "inGame") {
+			if (d1a_Touch_Handler1.hitObject1.name != (null) || d1a_Touch_Handler2.hitObject2.name != (null)) {
+				// Touched object names must parse as integers from 1 upward. They index
+				// bttnMatArray, which is 1-based here. A match with the shown texture, from either
+				// touch handler, ends the round.
+				if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(d3_AssignMaterials.bttnMatArray[int.Parse(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, d1a_Touch_Handler1.hitObject1.name)) - 1], currentSearchBttn3) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(d3_AssignMaterials.bttnMatArray[int.Parse(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, d1a_Touch_Handler2.hitObject2.name)) - 1], currentSearchBttn3)) {
+					eventHandler3 = "Begin";
+				}
+			}
+		}
+	}
+	public virtual void Main() {
+	}
+}

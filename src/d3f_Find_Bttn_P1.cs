@@ -1,0 +1,98 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Player 1 find power-up. A touch costs 5000 points and one battery unit and plays sonar1; 2.5 s
+/// later the target is marked.
+/// </summary>
+[Serializable]
+public class d3f_Find_Bttn_P1 : MonoBehaviour
+{
+    public AudioClip sonar1AudioClip;
+    public AudioClip sonar2AudioClip;
+    public int FindBttnState;
+    public float timeFindBttnHit;
+    /// <summary>
+    /// This is a static flag. Update clears it at the end of every frame, so setting it to 1 fires
+    /// the power-up once.
+    /// </summary>
+    [NonSerialized]
+    public static int demo;
+
+    public d3f_Find_Bttn_P1()
+    {
+    }
+
+    public virtual void Start()
+    {
+        FindBttnState = 0;
+        sonar1AudioClip = (AudioClip) Resources.Load(c0_Pre_Game_Details_GUI.tempthemeSelection + "/sounds/sonar/sonar1", typeof(AudioClip));
+        sonar2AudioClip = (AudioClip) Resources.Load(c0_Pre_Game_Details_GUI.tempthemeSelection + "/sounds/sonar/sonar2", typeof(AudioClip));
+        demo = 0;
+    }
+
+    public virtual void Update()
+    {
+        // && binds tighter than ||, so demo == 1 alone starts the power-up, without the touch,
+        // state or battery checks.
+        if ((d1a_Touch_Handler1.hitObject1 == gameObject || d1a_Touch_Handler2.hitObject2 == gameObject) && FindBttnState == 0 && d3f_batt_level_P1.battLevelP1 >= 1 || demo == 1)
+        {
+            gameObject.AddComponent("d3f_ParticleRingEffect");
+            if (GetComponent(typeof(d3f_ParticleRingEffect)))
+            {
+                Destroy(GetComponent(typeof(d3f_ParticleRingEffect)), 2.1f);
+            }
+            d2a_Score_Counter_P1.scoreP1Value -= 5000;
+            timeFindBttnHit = Time.time;
+            FindBttnState = 1;
+            d3f_batt_level_P1.battLevelP1--;
+            GameObject sonarOne = new GameObject("Sonar1");
+     	    sonarOne.transform.position = new Vector3(0, 10000, 0);
+    		AudioSource audioSourceS1 = (AudioSource) sonarOne.AddComponent(typeof(AudioSource));
+    		audioSourceS1.clip = sonar1AudioClip;
+   		    audioSourceS1.volume = 0.6F;
+   		    audioSourceS1.loop = false;
+    	    audioSourceS1.Play();
+    	    Destroy(sonarOne, sonar1AudioClip.length);
+        }
+        // For example, if touched at 10.0 s, the mark appears on the first frame at or after 12.5
+        // s.
+        if (FindBttnState == 1 && Time.time >= timeFindBttnHit + 2.5f)
+        {
+            var j = 0;
+            var choose = false;
+            GameObject pick = null;
+            // Buttons are named "1", "2", and so on. The first whose texture equals
+            // currentSearchBttn1 is the target.
+            while (!choose)
+            {
+                j++;
+                pick = GameObject.Find(string.Empty + j);
+                if (d0a_Event_Handler_P1.currentSearchBttn1 == pick.renderer.material.mainTexture)
+                {
+                    choose = true;
+                }
+            }
+            ParticleEmitter explosionEmitter = null;
+            explosionEmitter = (ParticleEmitter) Resources.Load(c0_Pre_Game_Details_GUI.tempthemeSelection + "/Particles/PE7", typeof(ParticleEmitter));
+            explosionEmitter.minSize = pick.transform.localScale.x * 0.65f;
+            explosionEmitter.maxSize = pick.transform.localScale.x * 0.65f;
+            Instantiate(explosionEmitter, pick.transform.position, pick.transform.rotation);
+            GameObject sonarTwo = new GameObject("Sonar2");
+     	    sonarTwo.transform.position = new Vector3(0, 10000, 0);
+    		AudioSource audioSourceS2 = (AudioSource) sonarTwo.AddComponent(typeof(AudioSource));
+    		audioSourceS2.clip = sonar2AudioClip;
+   		    audioSourceS2.volume = 0.5F;
+   		    audioSourceS2.loop = false;
+    	    audioSourceS2.Play();
+    	    Destroy(sonarTwo, sonar2AudioClip.length);
+            FindBttnState = 0;
+        }
+		demo=0;
+    }
+
+    public virtual void Main()
+    {
+    }
+
+}
