@@ -37,6 +37,8 @@ public partial class a1_Stats_GUI : MonoBehaviour {
 	public	float	achButtonAch;
 	public	float	warningWidth;
 	public	float	achIconHeight;
+	public	float	achInfoHeight		= 0.16f;						// scroll content: the two button rows and the header row
+	public	float	achHistoryHeight	= 0.95f;						// scroll content: the header and fourteen achievement rows
 	public	float	windowStartHeight;
 	public	float	windowHeight;
 	public	float	windowStartWidth;

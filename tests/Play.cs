@@ -1,0 +1,46 @@
+using System;
+using System.IO;
+using System.Linq;
+using Start;
+using UnityEngine;
+using Xunit;
+
+// The engine stand-in is one process-wide device: tests take turns on it.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>A run of the start's session, as a user types it, with what it printed.</summary>
+    public class Play
+    {
+        readonly StringWriter output = new StringWriter();
+        public readonly Session Session;
+        public readonly string PrefsFile;
+
+        public Play(string scene = "0", string prefsFile = null, int seed = 1)
+        {
+            PrefsFile = prefsFile ?? Path.Combine(Path.GetTempPath(), "standin-test-" + Guid.NewGuid().ToString("N") + ".json");
+            Session = new Session(output, scene, seed, 1280, 800, PrefsFile);
+        }
+
+        /// <summary>Runs the commands, one a line; returns what they printed.</summary>
+        public string Do(params string[] commands)
+        {
+            int start = output.GetStringBuilder().Length;
+            foreach (string c in commands) Session.Execute(c);
+            return output.ToString().Substring(start);
+        }
+
+        public string All { get { return output.ToString(); } }
+
+        /// <summary>The number of the first control of the last pass whose line contains <paramref name="text"/>.</summary>
+        public int Control(string text)
+        {
+            GUIControl c = Engine.controls.FirstOrDefault(x => x.ToString().Contains(text));
+            Assert.True(c != null, "no control " + text + " on screen " + Engine.loadedScene);
+            return c.number;
+        }
+
+        public string Screen { get { return string.Join("\n", Engine.controls.Select(c => c.ToString())); } }
+    }
+}
