@@ -71,6 +71,7 @@ public class a0_Main_GUI : MonoBehaviour
 		tableMM = new tableSetup();
 		tableMM.createMainCamera();
 		tableMM.createMMMainLight();
+		tableMM.createMMTitleCube();
 		ach = new Achievements();
 		lang = new Languages();
 		// Any value other than 10 counts as unset. After setFullPromo, the listed achievements are

@@ -30,7 +30,8 @@ namespace Start
         /// <summary>Runs one command line; false once the run has ended (quit, or the game quit).</summary>
         public bool Execute(string line)
         {
-            string[] w = line.Trim().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+            // Words are split at spaces; a name with spaces goes in double quotes.
+            string[] w = System.Text.RegularExpressions.Regex.Matches(line, "\"([^\"]*)\"|(\\S+)").Select(m => m.Groups[1].Success ? m.Groups[1].Value : m.Groups[2].Value).ToArray();
             if (Ended || w.Length == 0) return !Ended;
             output.WriteLine("> " + line.Trim());
             try
@@ -102,7 +103,8 @@ namespace Start
         {
             foreach (GameObject g in Engine.SceneObjects().Where(o => o.name.Contains(filter)))
             {
-                string s = "  " + g.name + " | " + g.tag + " | " + g.transform.position + " | " + (g.activeSelf ? "active" : "inactive");
+                string s = "  " + g.name + " | " + g.tag + " | " + g.transform.position + " | rotation " + g.transform.rotation + " | " + (g.activeSelf ? "active" : "inactive");
+                if (Camera.main != null) s += " | screen " + (Vector2)Camera.main.WorldToScreenPoint(g.transform.position);
                 if (g.collider != null) s += " | collider " + (g.collider.enabled ? "on" : "off");
                 if (g.renderer != null)
                 {
