@@ -176,7 +176,7 @@ namespace UnityEngine
         public static Object Load(string path) { return Load(path, typeof(Object)); }
         public static Object Load(string path, Type systemTypeInstance)
         {
-            string full = Path.Combine(root, path);
+            string full = Path.Join(root, path);
             string dir = Path.GetDirectoryName(full);
             if (!Directory.Exists(dir)) return null;
             // One path may hold files of several types (Arial.mat and Arial.ttf): the first of the type asked for.
@@ -186,7 +186,7 @@ namespace UnityEngine
 
         public static Object[] LoadAll(string path, Type systemTypeInstance)
         {
-            string dir = Path.Combine(root, path);
+            string dir = Path.Join(root, path);
             if (!Directory.Exists(dir)) return new Object[0];
             return Directory.GetFiles(dir, "*", SearchOption.AllDirectories).OrderBy(f => f, StringComparer.Ordinal)
                 .Select(f => As(FromFile(f), systemTypeInstance)).Where(o => o != null).ToArray();
