@@ -41,6 +41,14 @@ namespace Tests
             return c.number;
         }
 
+        /// <summary>The number of the <paramref name="nth"/> control drawn in custom style <paramref name="style"/>.</summary>
+        public int Style(int style, int nth = 0)
+        {
+            GUIControl[] found = Engine.controls.Where(x => x.style == style.ToString()).ToArray();
+            Assert.True(found.Length > nth, "no control in style " + style + " on screen " + Engine.loadedScene);
+            return found[nth].number;
+        }
+
         public string Screen { get { return string.Join("\n", Engine.controls.Select(c => c.ToString())); } }
     }
 }
