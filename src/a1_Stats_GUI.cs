@@ -216,9 +216,9 @@ public partial class a1_Stats_GUI : MonoBehaviour {
                 // Lerp clamps t to 0..1, so the speed falls linearly to zero by t = 1 and stays at
                 // zero after that.
                 float frameVelocity = Mathf.Lerp(scrollVelocity, 0, t);							// lerp formula
-                // Inertia moves scrollPosition, while finger drags move scrollViewVector, so the
-                // two fields change independently.
-                scrollPosition.y += (frameVelocity * Time.deltaTime) ; 									// velocity and time taken
+                // Inertia carries on the finger drag, so it moves the same scrollViewVector that
+                // the drag moves and the scroll view shows.
+                scrollViewVector.y += (frameVelocity * Time.deltaTime) ; 									// velocity and time taken
                 // t is already a fraction of inertiaDuration, so with the default of 2 the
                 // velocity is cleared at 4 s, with the last 2 s adding zero movement.
                 if(t >= inertiaDuration)																// is the object still moving? no? stop it!

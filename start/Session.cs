@@ -42,7 +42,7 @@ namespace Start
                     case "type": Engine.TypeText(Int(w[1]), string.Join(" ", w.Skip(2))); Frames(2); break;
                     case "pick": Engine.Pick(Int(w[1]), Float(w[2])); Frames(2); break;
                     case "key": Engine.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true)); Frames(2); break;
-                    case "touch": Touch(w[1], w.Length > 2 ? Float(w[2]) : 0, w.Length > 3 ? Int(w[3]) : 0); break;
+                    case "touch": Touch(w.Skip(1).ToArray()); break;
                     case "swipe": Swipe(Float(w[1]), Float(w[2]), Float(w[3]), Float(w[4])); break;
                     case "wait": Engine.Run(Float(w[1])); PrintControls(); break;
                     case "objects": Objects(w.Length > 1 ? string.Join(" ", w.Skip(1)) : ""); break;
@@ -71,18 +71,31 @@ namespace Start
             PrintControls();
         }
 
-        /// <summary>A finger on the object named <paramref name="name"/>, where the main camera shows it, held then lifted.</summary>
-        void Touch(string name, float seconds, int finger)
+        /// <summary>
+        /// A finger on the object named NAME [SECONDS] [FINGER], where the main camera shows it, held then lifted;
+        /// several such, joined by "&amp;", are fingers put down together.
+        /// </summary>
+        void Touch(string[] args)
         {
-            GameObject target = GameObject.Find(name);
-            if (target == null || Camera.main == null) { output.WriteLine("nothing to touch named " + name); return; }
-            Vector2 at = Camera.main.WorldToScreenPoint(target.transform.position);
-            int held = Math.Max(1, (int)Math.Round(seconds / UnityEngine.Time.step));
-            List<UnityEngine.Touch[]> frames = new List<UnityEngine.Touch[]>();
-            for (int i = 0; i < held; i++)
-                frames.Add(new[] { Engine.Finger(finger, at, Vector2.zero, i == 0 ? TouchPhase.Began : TouchPhase.Stationary) });
-            frames.Add(new[] { Engine.Finger(finger, at, Vector2.zero, TouchPhase.Ended) });
-            Engine.QueueTouches(frames);
+            List<List<UnityEngine.Touch>> frames = new List<List<UnityEngine.Touch>>();
+            for (int start = 0, end; start < args.Length; start = end + 1)
+            {
+                end = Array.IndexOf(args, "&", start);
+                if (end < 0) end = args.Length;
+                string name = args[start];
+                float seconds = end - start > 1 ? Float(args[start + 1]) : 0;
+                int finger = end - start > 2 ? Int(args[start + 2]) : 0;
+                GameObject target = GameObject.Find(name);
+                if (target == null || Camera.main == null) { output.WriteLine("nothing to touch named " + name); return; }
+                Vector2 at = Camera.main.WorldToScreenPoint(target.transform.position);
+                int held = Math.Max(1, (int)Math.Round(seconds / UnityEngine.Time.step));
+                for (int i = 0; i <= held; i++)
+                {
+                    if (frames.Count <= i) frames.Add(new List<UnityEngine.Touch>());
+                    frames[i].Add(Engine.Finger(finger, at, Vector2.zero, i == 0 ? TouchPhase.Began : i == held ? TouchPhase.Ended : TouchPhase.Stationary));
+                }
+            }
+            Engine.QueueTouches(frames.Select(f => f.ToArray()));
             Frames(1);
         }
 
@@ -120,9 +133,11 @@ namespace Start
         /// <summary>The last OnGUI pass, one numbered control a line (blank labels and boxes left out).</summary>
         public void PrintControls()
         {
+            Engine.FlushRepeats();
             output.WriteLine("screen " + Engine.loadedScene + ", t=" + UnityEngine.Time.time.ToString("0.0", CultureInfo.InvariantCulture) + "s:");
             foreach (GUIControl c in Engine.controls)
                 if (!(c.Blank && (c.kind == "label" || c.kind == "box"))) output.WriteLine("  " + c);
+            foreach (Vector2 at in Engine.scrollViews) output.WriteLine("  scroll view at " + at);
         }
     }
 }

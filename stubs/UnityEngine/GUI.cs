@@ -90,6 +90,7 @@ namespace UnityEngine
         internal static string typed;
         internal static float picked;
         internal static Rect area, last;
+        internal static List<Vector2> scrolls = new List<Vector2>();
         internal static readonly List<KeyValuePair<int, WindowFunction>> windows = new List<KeyValuePair<int, WindowFunction>>();
 
         internal static void BeginScript()
@@ -156,10 +157,13 @@ namespace UnityEngine
         }
 
         // As in Unity, the position is kept within the content: 0 up to the content's size less the view's.
+        // Nothing is drawn, so the position each scroll view shows is kept for the screen list.
         public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect)
         {
-            return new Vector2(Math.Max(0, Math.Min(scrollPosition.x, viewRect.width - position.width)),
+            Vector2 at = new Vector2(Math.Max(0, Math.Min(scrollPosition.x, viewRect.width - position.width)),
                 Math.Max(0, Math.Min(scrollPosition.y, viewRect.height - position.height)));
+            scrolls.Add(at);
+            return at;
         }
         public static void EndScrollView() { }
     }

@@ -67,7 +67,10 @@ namespace UnityEngine
                 if (type.IsInstanceOfType(g)) found.Add(g);
                 foreach (Component c in g.components) if (type.IsInstanceOfType(c)) found.Add(c);
             }
-            return found.ToArray();
+            // As in Unity, the array is of the type asked for, so `as GameObject[]` works.
+            Array typed = Array.CreateInstance(type, found.Count);
+            Array.Copy(found.ToArray(), typed, found.Count);
+            return (Object[])typed;
         }
     }
 
