@@ -777,6 +777,7 @@ public class b0_Settings_GUI_GD5 : MonoBehaviour
 		PlayerPrefs.SetInt("findOffOn",c0_Pre_Game_Details_GUI.findOffOn); //0=off, 1=on
 		PlayerPrefs.SetInt("sabOffOn",c0_Pre_Game_Details_GUI.sabOffOn); //0=off, 1=on
 		PlayerPrefs.SetInt("pauseOffOn",c0_Pre_Game_Details_GUI.pauseOffOn); //0=off, 1=on
+		PlayerPrefs.SetInt("glowLightsOffOn",c0_Pre_Game_Details_GUI.glowLightsOffOn); //0=off, 1=on
 	}
 	
 	//window function for dropdown menu

@@ -6,7 +6,7 @@ public class c0_Pre_Game_Details_GUI : MonoBehaviour
 {
 	public static string[] themeOptions = { "Sociable"};
 	public static string[] noPlayerOptions = { "One", "Two", "Three", "Four"};
-	public static string[] gameTypeOptions;
+	public static string[] gameTypeOptions = { "Scored Game", "Fastest Finger"};
 
 	public tableSetup tableMM;
 	public Achievements ach;
@@ -25,14 +25,14 @@ public class c0_Pre_Game_Details_GUI : MonoBehaviour
 	[NonSerialized] public static int tableColumns2=5;
 	[NonSerialized] public static int p1Handed;
 	public string tempp2Name;
-	[NonSerialized] public static string[] p1handedOptions ;
+	[NonSerialized] public static string[] p1handedOptions = { "Right Handed", "Left Handed"};
 	[NonSerialized] public static string[] p2handedOptions ;
 	public string tempp3Name;
 	[NonSerialized] public static string[] p3handedOptions ;
 	public string tempp4Name;
 	[NonSerialized] public static string[] p4handedOptions ;
 
-	[NonSerialized] public static string[] offonOptions;
+	[NonSerialized] public static string[] offonOptions = { "Off", "On"};
 
 
 	[NonSerialized] public static int tableSizeOffOn ;
