@@ -549,7 +549,7 @@ public class d0_Game_Engine_1P : MonoBehaviour
 			theDate = System.DateTime.Now.ToString("dd MMM yyyy");
 
 			PlayerPrefs.SetInt("LifeTime Games", 1 + PlayerPrefs.GetInt("LifeTime Games"));
-			PlayerPrefs.SetInt("2 Player Games", 1 + PlayerPrefs.GetInt("2 Player Games"));
+			PlayerPrefs.SetInt("1 Player Games", 1 + PlayerPrefs.GetInt("1 Player Games"));
 			PlayerPrefs.SetInt("Scored Game", 1 + PlayerPrefs.GetInt("Scored Game"));
 			PlayerPrefs.SetInt("LifeTime Score", p1Score + PlayerPrefs.GetInt("LifeTime Score"));
 			// Lifetime time adds only the play span, not the countdown, so 120 s per round by
@@ -577,7 +577,7 @@ public class d0_Game_Engine_1P : MonoBehaviour
 				// slow down over time
 				float t = (Time.time - timeTouchPhaseEnded) / inertiaDuration;
 				float frameVelocity = Mathf.Lerp(scrollVelocity, 0, t);
-				scrollPosition.y += frameVelocity * Time.deltaTime;
+				scrollViewVector.y += frameVelocity * Time.deltaTime;
 
 				if (t >= inertiaDuration) scrollVelocity = 0;
 			}

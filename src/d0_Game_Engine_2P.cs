@@ -643,7 +643,7 @@ public class d0_Game_Engine_2P : MonoBehaviour {
 				//slow down over time
 				float t = (Time.time - timeTouchPhaseEnded)/ inertiaDuration;
 				float frameVelicity = Mathf.Lerp(scrollVelocity, 0, t);
-				scrollPosition.y += frameVelicity * Time.deltaTime;
+				scrollViewVector.y += frameVelicity * Time.deltaTime;
 				if (t >= inertiaDuration) {
 					scrollVelocity = 0;
 				}

@@ -608,7 +608,7 @@ public class d0_Game_Engine_3P : MonoBehaviour
 		{
 			float t = (Time.time - this.timeTouchPhaseEnded) / this.inertiaDuration;
 			float frameVelocity = Mathf.Lerp(this.scrollVelocity, (float)0, t);
-			this.scrollPosition.y = this.scrollPosition.y + frameVelocity * Time.deltaTime;
+			this.scrollViewVector.y = this.scrollViewVector.y + frameVelocity * Time.deltaTime;
 			if (t >= this.inertiaDuration)
 			{
 				this.scrollVelocity = 0f;

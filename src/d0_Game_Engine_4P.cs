@@ -761,7 +761,7 @@ if(scrollVelocity != 0){
 // slow down over time
 float elapsedTime = (Time.time - timeTouchPhaseEnded)/inertiaDuration;
 float frictionVelocity = Mathf.Lerp(scrollVelocity, 0, elapsedTime);
-scrollPosition.y += frictionVelocity * Time.deltaTime;
+scrollViewVector.y += frictionVelocity * Time.deltaTime;
 // after N seconds, we've stopped
 if (elapsedTime >= inertiaDuration){scrollVelocity = 0;}}
 }
