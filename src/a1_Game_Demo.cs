@@ -681,7 +681,7 @@ public class a1_Game_Demo : MonoBehaviour
 				// slowing down by time
 				float t = (Time.time - timeTouchPhaseEnded) / inertiaDuration;
 				float frameVelocity = Mathf.Lerp(scrollVelocity, 0, t);
-				scrollPosition.y += frameVelocity * Time.deltaTime; // velocity in points/second
+				scrollViewVector.y += frameVelocity * Time.deltaTime; // velocity in points/second
 
 				// Compares t, not elapsed seconds, with inertiaDuration. With the default of 0.5
 				// the velocity is cleared 0.25 s after release, when Lerp has reached half the
@@ -880,15 +880,15 @@ public class a1_Game_Demo : MonoBehaviour
 			if (p1Score > p2Score){
 				winnerStatus="Winner";
 				winnerStatus2="2nd";
-				forfeitString = tempp1Name + " BEAT " + tempp2Name + " at #FlirtyFingers - FORFEIT: " + a1_Pre_Game_Demo.forfeit;
+				forfeitString = tempp1Name + " BEAT " + tempp2Name + " at #FlirtyFingers - FORFEIT: " + c0_Pre_Game_Details_GUI.forfeit;
 			} else if (p1Score < p2Score) {
 				winnerStatus="2nd";
 				winnerStatus2="Winner";
-				forfeitString = tempp2Name + " BEAT " + tempp1Name + " at #FlirtyFingers - FORFEIT: " + a1_Pre_Game_Demo.forfeit;
+				forfeitString = tempp2Name + " BEAT " + tempp1Name + " at #FlirtyFingers - FORFEIT: " + c0_Pre_Game_Details_GUI.forfeit;
 			} else if (p1Score == p2Score) {
 				winnerStatus="Draw";
 				winnerStatus2="Draw";
-				forfeitString = tempp1Name + " DREW with " + tempp2Name + " at #FlirtyFingers - FORFEIT: " + a1_Pre_Game_Demo.forfeit;
+				forfeitString = tempp1Name + " DREW with " + tempp2Name + " at #FlirtyFingers - FORFEIT: " + c0_Pre_Game_Details_GUI.forfeit;
 			}
 			GUILayout.BeginArea(new Rect(Screen.width * ((1-header2Width)/2), 0, Screen.width*header2Width , (Screen.height*(1-actionBarHeight-adHeight)-blueLineHeightPix)*playerArea ));
 				GUILayout.BeginHorizontal();
@@ -958,7 +958,7 @@ public class a1_Game_Demo : MonoBehaviour
 								GUILayout.MaxWidth((Screen.width*header2Width - Screen.width*textFieldWidth)*0.25f),
 								GUILayout.MaxHeight(Screen.height*horizSpaceHeight)
 								);
-							GUILayout.Label(a1_Pre_Game_Demo.eventCountP1+lang.getText("postCubesFound"), GUI.skin.customStyles[ 33],
+							GUILayout.Label(c0_Pre_Game_Details_GUI.eventCountP1+lang.getText("postCubesFound"), GUI.skin.customStyles[ 33],
 								GUILayout.MaxWidth((Screen.width*header2Width - Screen.width*textFieldWidth)*0.75f),
 								GUILayout.MaxHeight(Screen.height*horizSpaceHeight)
 								);
@@ -1044,7 +1044,7 @@ public class a1_Game_Demo : MonoBehaviour
 								GUILayout.MaxWidth((Screen.width*header2Width - Screen.width*textFieldWidth)*0.25f),
 								GUILayout.MaxHeight(Screen.height*horizSpaceHeight)
 								);
-							GUILayout.Label(a1_Pre_Game_Demo.eventCountP2+lang.getText("postCubesFound"), GUI.skin.customStyles[ 33],
+							GUILayout.Label(c0_Pre_Game_Details_GUI.eventCountP2+lang.getText("postCubesFound"), GUI.skin.customStyles[ 33],
 								GUILayout.MaxWidth((Screen.width*header2Width - Screen.width*textFieldWidth)*0.75f),
 								GUILayout.MaxHeight(Screen.height*horizSpaceHeight)
 								);

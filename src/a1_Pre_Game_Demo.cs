@@ -329,12 +329,11 @@ public class a1_Pre_Game_Demo : MonoBehaviour
         GUILayout.Button("", GUI.skin.customStyles[17], new GUILayoutOption[] {GUILayout.MaxWidth(Screen.width * actionIconWidthMult),GUILayout.MaxHeight(Screen.height * (actionBarHeight * actionIconHeight))});
         GUILayout.BeginVertical(new GUILayoutOption[] {});
         GUILayout.FlexibleSpace();
-        // Settings are saved before the overflow menu opens, and the time is recorded so the menu
-        // can close itself after overflowTime.
+        // The time is recorded so the menu can close itself after overflowTime. Settings are saved
+        // by the menu's rows: saveGameSettings here would load scene 6 before the menu showed.
         if(GUILayout.Button("", GUI.skin.customStyles[37], new GUILayoutOption[] {GUILayout.MaxWidth(Screen.height * (actionBarHeight * actionIconHeight)),GUILayout.MaxHeight(Screen.height * (actionBarHeight * actionIconHeight))}))
         {
             bttnNoise();
-            saveGameSettings();
             timeOverflowOpen = Time.time;
             keepOverflowWindowOpen = true;
         }
@@ -525,8 +524,9 @@ public class a1_Pre_Game_Demo : MonoBehaviour
         PlayerPrefs.SetFloat("temp Columns3", tableColumns3Temp);
         PlayerPrefs.SetFloat("temp Columns1", tableColumns1Temp);
         PlayerPrefs.SetFloat("temp Columns2", tableColumns2Temp);
-        // NumPlayers is static, so the value remains available to later scenes in the same run.
-        NumPlayers = noPlayers;
+        // c0's NumPlayers is the one the sabotage buttons read. The demo match (scene 6) is always
+        // two players, index 1, whatever count the main menu stored in noPlayers.
+        c0_Pre_Game_Details_GUI.NumPlayers = 1;
         AdvertisementHandler.HideAds();
         Application.LoadLevel(6);
     }
