@@ -154,8 +154,6 @@ namespace UnityEngine
         public GameObject gameObject { get { return owner; } }
         public Transform transform { get { return owner.transform; } }
         public Renderer renderer { get { return owner.renderer; } }
-        public Collider collider { get { return owner.collider; } }
-        public string tag { get { return owner.tag; } set { owner.tag = value; } }
         public override string name { get { return owner.name; } set { owner.name = value; } }
         public Component GetComponent(Type type) { return owner.GetComponent(type); }
         public T GetComponent<T>() where T : Component { return owner.GetComponent<T>(); }
@@ -196,7 +194,6 @@ namespace UnityEngine
     public class YieldInstruction { }
     public class Coroutine : YieldInstruction
     {
-        internal IEnumerator routine;
         internal bool done;
     }
     public class WaitForSeconds : YieldInstruction
@@ -221,9 +218,7 @@ namespace UnityEngine
             object result = m.Invoke(this, args);
             return result is IEnumerator ? Engine.StartCoroutine(this, (IEnumerator)result) : null;
         }
-        public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
 
-        public void Invoke(string methodName, float time) { Engine.Invoke(this, methodName, time, -1f); }
         public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.Invoke(this, methodName, time, repeatRate); }
 
         public static void print(object message) { Debug.Log(message); }

@@ -42,7 +42,6 @@ namespace UnityEngine
 
     public class Renderer : Component
     {
-        public bool enabled = true;
         Material current = new Material("Default-Diffuse");
         bool ownCopy = true;
         // As in Unity, reading material gives this renderer its own copy of an assigned material.
@@ -74,8 +73,8 @@ namespace UnityEngine
         public AudioClip clip;
         public bool loop;
         public float volume = 1f;
-        public bool isPlaying { get; private set; }
-        public void Play() { isPlaying = clip != null; }
+        /// <summary>There is no sound device: the clip is kept, nothing is heard.</summary>
+        public void Play() { }
     }
 
     public enum TextAlignment { Left, Center, Right }
