@@ -98,7 +98,6 @@ namespace UnityEngine
         public Collider collider { get { return (Collider)GetComponent(typeof(Collider)); } }
         public Light light { get { return (Light)GetComponent(typeof(Light)); } }
         public Camera camera { get { return (Camera)GetComponent(typeof(Camera)); } }
-        public GameObject gameObject { get { return this; } }
 
         public Component GetComponent(Type type)
         {
