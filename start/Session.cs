@@ -121,7 +121,7 @@ namespace Start
                 if (g.collider != null) s += " | collider " + (g.collider.enabled ? "on" : "off");
                 if (g.renderer != null)
                 {
-                    Material m = g.renderer.material;
+                    Material m = g.renderer.sharedMaterial;
                     s += " | texture " + (m.mainTexture == null ? "none" : m.mainTexture.name) + " | alpha " + m.color.a.ToString("0.##", CultureInfo.InvariantCulture);
                 }
                 TextMesh text = (TextMesh)g.GetComponent(typeof(TextMesh));

@@ -62,7 +62,7 @@ namespace UnityEngine
         public static Object[] FindObjectsOfType(Type type)
         {
             List<Object> found = new List<Object>();
-            foreach (GameObject g in Engine.Objects())
+            foreach (GameObject g in Engine.SceneObjects())
             {
                 if (type.IsInstanceOfType(g)) found.Add(g);
                 foreach (Component c in g.components) if (type.IsInstanceOfType(c)) found.Add(c);
@@ -125,12 +125,12 @@ namespace UnityEngine
 
         public static GameObject Find(string name)
         {
-            foreach (GameObject g in Engine.Objects()) if (g.activeSelf && g.name == name) return g;
+            foreach (GameObject g in Engine.SceneObjects()) if (g.activeSelf && g.name == name) return g;
             return null;
         }
         public static GameObject FindWithTag(string tag)
         {
-            foreach (GameObject g in Engine.Objects()) if (g.activeSelf && g.tag == tag) return g;
+            foreach (GameObject g in Engine.SceneObjects()) if (g.activeSelf && g.tag == tag) return g;
             return null;
         }
 

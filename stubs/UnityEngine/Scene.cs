@@ -54,7 +54,8 @@ namespace UnityEngine
             }
             set { current = value; ownCopy = false; }
         }
-        internal Material shownMaterial { get { return current; } }
+        /// <summary>The assigned material, read without making this renderer its own copy.</summary>
+        public Material sharedMaterial { get { return current; } }
     }
     public class MeshRenderer : Renderer { }
 
@@ -220,7 +221,7 @@ namespace UnityEngine
             float best = float.PositiveInfinity;
             // Every object is on layer 0 (Default).
             if ((layerMask & 1) == 0) return false;
-            foreach (GameObject g in Engine.Objects())
+            foreach (GameObject g in Engine.SceneObjects())
             {
                 if (!g.activeSelf) continue;
                 foreach (Component c in g.components)
