@@ -54,6 +54,8 @@ namespace UnityEngine
                 for (Type t = c.GetType(); t != null && t != typeof(Component); t = t.BaseType)
                     foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                         f.SetValue(made, f.GetValue(c));
+                // A copy is a new script: its Start runs, even where the original's already has.
+                if (made is MonoBehaviour) ((MonoBehaviour)made).started = false;
                 if (c == original) result = made;
             }
             return original is Component ? (Object)result : copy;
