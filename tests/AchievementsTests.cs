@@ -16,16 +16,14 @@ namespace Tests
         /// <summary>Scene 0 with the prepared prefs, then its Achievements button.</summary>
         static Play Open(float coins = 3, string more = "")
         {
-            string file = Path.Combine(Path.GetTempPath(), "standin-ach-" + System.Guid.NewGuid().ToString("N") + ".json");
-            File.WriteAllText(file, "{" + Base + ",\"Total Achievement Points\":[\"float\",\"" + coins + "\"]" + more + "}");
+            string file = Play.Prefs("{" + Base + ",\"Total Achievement Points\":[\"float\",\"" + coins + "\"]" + more + "}");
             SponsorPaySDK.points = 0;
             Play play = new Play(prefsFile: file);
-            play.Do("press " + Styled("5"));
+            play.Do("press " + play.Style(5));
             Assert.Equal("4", Engine.loadedScene);
             return play;
         }
 
-        static int Styled(string style) { return Engine.controls.First(c => c.style == style).number; }
         static float Scrolled { get { return Engine.scrollViews.Single().y; } }
 
         [Fact]
@@ -55,7 +53,7 @@ namespace Tests
             Assert.Equal(1f, PlayerPrefs.GetFloat("Total Achievement Points"));
             Assert.Equal(10, PlayerPrefs.GetInt("GotAchYou and Me"));
             Assert.DoesNotContain("window", play.Screen);
-            play.Do("press " + Styled("1"));
+            play.Do("press " + play.Style(1));
             Assert.False(Engine.controls.First(c => c.image == "2Player").disabled);
         }
 
@@ -134,21 +132,21 @@ namespace Tests
         public void BackMenuEscapePlayAndTheOverflowRowsLeaveTheScreen()
         {
             Play play = Open();
-            foreach (string leave in new[] { "press " + Styled("1"), "press " + Styled("2"), "key Escape" })
+            foreach (string leave in new[] { "press " + play.Style(1), "press " + play.Style(2), "key Escape" })
             {
                 play.Do(leave);
                 Assert.Equal("0", Engine.loadedScene);
-                play.Do("press " + Styled("5"));
+                play.Do("press " + play.Style(5));
             }
-            play.Do("press " + Styled("23"));
+            play.Do("press " + play.Style(23));
             Assert.Equal("5", Engine.loadedScene);
             Play again = new Play(prefsFile: play.PrefsFile);
-            again.Do("press " + Styled("5"));
-            again.Do("press " + Styled("23"));
+            again.Do("press " + again.Style(5));
+            again.Do("press " + again.Style(23));
             Assert.Equal("2", Engine.loadedScene);
             again = new Play(prefsFile: play.PrefsFile);
-            again.Do("press " + Styled("5"));
-            again.Do("press " + Styled("37"));
+            again.Do("press " + again.Style(5));
+            again.Do("press " + again.Style(37));
             again.Do("press " + again.Control("\"Options\""));
             Assert.Equal("1", Engine.loadedScene);
         }

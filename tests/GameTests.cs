@@ -18,13 +18,6 @@ namespace Tests
             return play;
         }
 
-        static string Prefs(string json)
-        {
-            string file = Path.Combine(Path.GetTempPath(), "standin-test-" + System.Guid.NewGuid().ToString("N") + ".json");
-            File.WriteAllText(file, json);
-            return file;
-        }
-
         static string Text(string name) { return GameObject.Find(name).GetComponent<TextMesh>().text; }
         static int Score(int player) { return int.Parse(Text("Player" + player + " Score Text").Substring("Score: ".Length)); }
         static string Touch(string name, int finger) { return "\"" + name + "\" 0 " + finger; }
@@ -83,7 +76,7 @@ namespace Tests
             play.Do("press " + play.Control("\"Demo\""));
             Assert.Equal("5", Engine.loadedScene);
 
-            play = GetReady(1, Prefs("{\"FirstTimePlayed\":[\"int\",\"1\"],\"Game Type\":[\"int\",\"1\"]}"));
+            play = GetReady(1, Play.Prefs("{\"FirstTimePlayed\":[\"int\",\"1\"],\"Game Type\":[\"int\",\"1\"]}"));
             Assert.DoesNotContain("PLAYER 1", play.Screen);
             play.Do("press 4");
             Assert.Equal("2", Engine.loadedScene);
@@ -92,7 +85,7 @@ namespace Tests
         [Fact]
         public void OnePlayerGameScoresRoundsAndStoresResultsAndHighScore()
         {
-            Play play = GetReady(1, Prefs("{\"HighScore1P\":[\"int\",\"0\"]}"));
+            Play play = GetReady(1, Play.Prefs("{\"HighScore1P\":[\"int\",\"0\"]}"));
             play.Do("type 15 Alice", "press 4", "wait 6");
             Assert.Equal("16", Engine.loadedScene);
             Assert.Equal("0.0", Text("Player 1 Time Text"));
@@ -149,7 +142,7 @@ namespace Tests
         [Fact]
         public void EscapeStoresNothingAndALowerScoreKeepsTheHighScore()
         {
-            Play play = GetReady(1, Prefs("{\"FirstTimePlayed\":[\"int\",\"1\"],\"HighScore1P\":[\"int\",\"90000\"],\"HS1PName\":[\"string\",\"Zed\"]}"));
+            Play play = GetReady(1, Play.Prefs("{\"FirstTimePlayed\":[\"int\",\"1\"],\"HighScore1P\":[\"int\",\"90000\"],\"HS1PName\":[\"string\",\"Zed\"]}"));
             play.Do("press 4", "wait 6");
             Start(play, 1);
             Round(play, 1);
@@ -169,7 +162,7 @@ namespace Tests
         [Fact]
         public void TwoPlayersPlayAtOnceWithBothFingersAndTheWinnerGetsTheCrown()
         {
-            Play play = GetReady(2, Prefs("{\"HighScore2P\":[\"int\",\"0\"]}"));
+            Play play = GetReady(2, Play.Prefs("{\"HighScore2P\":[\"int\",\"0\"]}"));
             play.Do("type 15 Alice", "type 24 Bob", "pick 27 1", "press 4", "wait 6");
             Assert.Equal("3", Engine.loadedScene);
             Assert.Equal("Player2 Plane7", Home(2));
@@ -193,7 +186,7 @@ namespace Tests
         [Fact]
         public void FourPlayersSitOnFourSidesAndTheirCountKeepsItsOwnHighScore()
         {
-            Play play = GetReady(4, Prefs("{\"HighScore4P\":[\"int\",\"0\"]}"));
+            Play play = GetReady(4, Play.Prefs("{\"HighScore4P\":[\"int\",\"0\"]}"));
             play.Do("type 33 Carol", "pick 36 1", "type 42 Dave", "pick 45 0", "press 4", "wait 6");
             Assert.Equal("17", Engine.loadedScene);
             Assert.Equal(new[] { "Player3 Plane7", "Player4 Plane7" }, new[] { Home(3), Home(4) });

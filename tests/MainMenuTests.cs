@@ -52,8 +52,7 @@ namespace Tests
         [Fact]
         public void ALockedOptionIsDisabledAndItsOverlayOpensAchievements()
         {
-            string prefs = Path.Combine(Path.GetTempPath(), "standin-locked-" + System.Guid.NewGuid().ToString("N") + ".json");
-            File.WriteAllText(prefs, "{\"Full Promo\":[\"int\",\"10\"],\"GotAchOnly Me\":[\"int\",\"10\"]}");
+            string prefs = Play.Prefs("{\"Full Promo\":[\"int\",\"10\"],\"GotAchOnly Me\":[\"int\",\"10\"]}");
             Play play = new Play(prefsFile: prefs);
             GUIControl twoPlayers = Engine.controls[play.Style(15)];
             Assert.True(twoPlayers.disabled);

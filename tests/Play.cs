@@ -19,8 +19,16 @@ namespace Tests
 
         public Play(string scene = "0", string prefsFile = null, int seed = 1)
         {
-            PrefsFile = prefsFile ?? Path.Combine(Path.GetTempPath(), "standin-test-" + Guid.NewGuid().ToString("N") + ".json");
+            PrefsFile = prefsFile ?? Prefs("{}");
             Session = new Session(output, scene, seed, 1280, 800, PrefsFile);
+        }
+
+        /// <summary>A new prefs file holding <paramref name="json"/> (key: [type, value], as the stand-in stores them).</summary>
+        public static string Prefs(string json)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "standin-test-" + Guid.NewGuid().ToString("N") + ".json");
+            File.WriteAllText(file, json);
+            return file;
         }
 
         /// <summary>Runs the commands, one a line; returns what they printed.</summary>

@@ -37,13 +37,6 @@ namespace Tests
             return Engine.controls.First(c => c.number > at && c.kind == kind);
         }
 
-        static string NewPrefs(string json)
-        {
-            string file = Path.Combine(Path.GetTempPath(), "standin-settings-" + Guid.NewGuid().ToString("N") + ".json");
-            File.WriteAllText(file, json);
-            return file;
-        }
-
         [Fact]
         public void OptionsStoresNameHandednessAndQualityWhenLeft()
         {
@@ -225,7 +218,7 @@ namespace Tests
             Press(p, "[backbttn]");
             Assert.Equal(1, PlayerPrefs.GetInt("Quality"));
 
-            p = new Play("c1_Game_Details_GUI", NewPrefs("{\"GotAchYou and Me\":[\"int\",\"10\"]}"));
+            p = new Play("c1_Game_Details_GUI", Play.Prefs("{\"GotAchYou and Me\":[\"int\",\"10\"]}"));
             Assert.Contains("\"Three\" style 0 disabled", p.Screen);
             Press(p, "\"Two\"");
             Press(p, "[playbttn]");
@@ -243,7 +236,7 @@ namespace Tests
             Press(p, "[backbttn]");
             Assert.Equal("1", Engine.loadedScene);
 
-            p = new Play("b0_Settings_GUI_F1", NewPrefs("{\"TwitterUserID\":[\"string\",\"42\"],\"TwitterUserScreenName\":[\"string\",\"ffplayer\"]}"));
+            p = new Play("b0_Settings_GUI_F1", Play.Prefs("{\"TwitterUserID\":[\"string\",\"42\"],\"TwitterUserScreenName\":[\"string\",\"ffplayer\"]}"));
             Assert.Contains("\"Re-Authorise App\"", p.Screen);
             Assert.Contains("= \"ffplayer\nAccount enabled\"", p.Screen);
             p.Do("key Escape");
