@@ -12,7 +12,7 @@ public class c0_Pre_Game_Details_GUI : MonoBehaviour
 	public Achievements ach;
 	public Languages lang;
 
-	[NonSerialized] public static String gameLanguage;
+	[NonSerialized] public static String gameLanguage = "English";
 	[NonSerialized] public static string p1Name;
 	[NonSerialized] public static int themeSelection = 0;
 	[NonSerialized] public static int gameType = 0;
@@ -26,11 +26,11 @@ public class c0_Pre_Game_Details_GUI : MonoBehaviour
 	[NonSerialized] public static int p1Handed;
 	public string tempp2Name;
 	[NonSerialized] public static string[] p1handedOptions = { "Right Handed", "Left Handed"};
-	[NonSerialized] public static string[] p2handedOptions ;
+	[NonSerialized] public static string[] p2handedOptions = { "Right Handed", "Left Handed"};
 	public string tempp3Name;
-	[NonSerialized] public static string[] p3handedOptions ;
+	[NonSerialized] public static string[] p3handedOptions = { "Right Handed", "Left Handed"};
 	public string tempp4Name;
-	[NonSerialized] public static string[] p4handedOptions ;
+	[NonSerialized] public static string[] p4handedOptions = { "Right Handed", "Left Handed"};
 
 	[NonSerialized] public static string[] offonOptions = { "Off", "On"};
 

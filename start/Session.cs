@@ -123,6 +123,7 @@ namespace Start
                 {
                     Material m = g.renderer.sharedMaterial;
                     s += " | texture " + (m.mainTexture == null ? "none" : m.mainTexture.name) + " | alpha " + m.color.a.ToString("0.##", CultureInfo.InvariantCulture);
+                    if (m.shader != null) s += " | shader " + m.shader.name;
                 }
                 TextMesh text = (TextMesh)g.GetComponent(typeof(TextMesh));
                 if (text != null) s += " | text \"" + text.text + "\"";

@@ -218,11 +218,16 @@ namespace Tests
             Press(p, "[backbttn]");
             Assert.Equal(1, PlayerPrefs.GetInt("Quality"));
 
+            // The statics as a start that opens c1 first has them: scene 0 never ran.
+            typeof(c0_Pre_Game_Details_GUI).TypeInitializer.Invoke(null, null);
             p = new Play("c1_Game_Details_GUI", Play.Prefs("{\"GotAchYou and Me\":[\"int\",\"10\"]}"));
             Assert.Contains("\"Three\" style 0 disabled", p.Screen);
             Press(p, "\"Two\"");
-            Press(p, "[playbttn]");
+            Assert.DoesNotContain("exception", Press(p, "[playbttn]"));
             Assert.Equal("2", Engine.loadedScene);
+            Assert.Contains("label \"Get Ready\"", p.Screen);
+            Assert.Contains("label \"PLAYER 2\"", p.Screen);
+            Assert.Equal(2, Engine.controls.Count(c => c.ToString().Contains("grid \"Right Handed | Left Handed\"")));
             Assert.Equal(1, PlayerPrefs.GetInt("No Players"));
             Assert.Equal(0, PlayerPrefs.GetInt("Game Type"));
         }
