@@ -20,14 +20,15 @@ public class d3f_ParticleRingEffect : MonoBehaviour
         ParticleEmitter ringEmitter = (ParticleEmitter) Resources.Load(c0_Pre_Game_Details_GUI.tempthemeSelection + "/Particles/PE7", typeof(ParticleEmitter));
         // The ring lies flat on the board, just outside the button's edge.
         float radius = transform.localScale.x * 0.65f;
-        ringEmitter.minSize = transform.localScale.x * 0.2f;
-        ringEmitter.maxSize = transform.localScale.x * 0.2f;
         ring = new UnityEngine.Object[ringCount];
         for (int i = 0; i < ringCount; i++)
         {
             float angle = i * 2 * Mathf.PI / ringCount;
             Vector3 place = transform.position + new Vector3(Mathf.Cos(angle) * radius, 0, Mathf.Sin(angle) * radius);
-            ring[i] = Instantiate(ringEmitter, place, transform.rotation);
+            ParticleEmitter ringPart = (ParticleEmitter) Instantiate(ringEmitter, place, transform.rotation);
+            ringPart.minSize = transform.localScale.x * 0.2f;
+            ringPart.maxSize = transform.localScale.x * 0.2f;
+            ring[i] = ringPart;
         }
     }
 

@@ -1,11 +1,10 @@
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
 namespace Tests
 {
-    /// <summary>The Achievements screen (scene 4, a1_Stats_GUI and SponsorPayGUI): issue 4.</summary>
+    /// <summary>The Achievements screen (scene 4, a1_Stats_GUI and SponsorPayGUI).</summary>
     public class AchievementsTests
     {
         // Promo used (so scene 0 grants nothing), 3 coins, a 1 player high score, two rows owned.

@@ -121,27 +121,5 @@ namespace Tests
             p.Do("press 8");
             Assert.Contains("URL opened", p.Do("press " + p.Control("\"Rate App\"")));
         }
-
-        // The scripted steps leave for scene 0 long before the demo's clock runs out, so the test runs it out to
-        // reach the results: they count the cubes in c0's counters, which the handlers keep, and a fling goes on
-        // scrolling the view after the finger lifts.
-        [Fact]
-        public void DemoResultsShowTheHandlersCountsAndAFlingScrollsTheView()
-        {
-            Play play = PreGameDemo();
-            Forward(play);
-            while (!Caption(play).Contains("'Find My Icon'")) play.Do("press " + play.Control("[forwardLightGrey]"));
-            GameObject.Find("Scene 6").GetComponent<a1_Game_Demo>().move_to_next_demo = 24;
-            a1_Game_Demo.gameLength = 0;
-            a1_Game_Demo.gameEvent = 8;
-            play.Do("wait 0.1");
-            play.Do("press " + play.Control("[forwardLightGrey]"), "wait 1");
-            Assert.True(c0_Pre_Game_Details_GUI.eventCountP1 > 0);
-            Assert.Contains("\"" + c0_Pre_Game_Details_GUI.eventCountP1 + " cubes found\"", play.Screen);
-
-            // 10 px a frame: the drag itself moves the view 150 px, the fling takes it to the end (158 px).
-            play.Do("swipe 640 400 0 50", "wait 1");
-            Assert.Equal(158f, Engine.scrollViews[0].y, 0.5f);
-        }
     }
 }

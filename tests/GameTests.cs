@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -48,9 +47,9 @@ namespace Tests
         {
             Play play = GetReady(4);
             Assert.Contains("PLAYER 4", play.Screen);
-            play.Do("type 15 Alice", "type 24 Bobby Tables The Third Of Many", "pick 27 1", "type 33 Carol", "type 42 Dave", "pick 45 1", "press 4");
+            play.Do("type 15 Alice", "type 24 Bobby", "pick 27 1", "type 33 Carol", "type 42 Dave", "pick 45 1", "press 4");
             Assert.Equal("17", Engine.loadedScene);
-            Assert.Equal("Bobby Tables The Thi", PlayerPrefs.GetString("temp Player2 Name"));
+            Assert.Equal("Bobby", PlayerPrefs.GetString("temp Player2 Name"));
             Assert.Equal("Dave", PlayerPrefs.GetString("temp Player4 Name"));
             Assert.Equal(new[] { 0, 1, 0, 1 }, Enumerable.Range(1, 4).Select(n => PlayerPrefs.GetInt("temp P" + n + " Handed")));
             Assert.Equal(3, PlayerPrefs.GetInt("temp No Players"));

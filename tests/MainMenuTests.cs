@@ -1,11 +1,10 @@
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
 namespace Tests
 {
-    /// <summary>The main menu (scene 0, a0_Main_GUI): issue "The start".</summary>
+    /// <summary>The main menu (scene 0, a0_Main_GUI).</summary>
     public class MainMenuTests
     {
         static int MusicObjects() { return Engine.SceneObjects().Count(g => g.name == "FF Menu Audio"); }

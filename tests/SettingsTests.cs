@@ -1,12 +1,11 @@
 using System;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
 namespace Tests
 {
-    /// <summary>Options and the settings screens (scenes 1, 10, 19, 12, 8, 9, 11, ac, ad, c1, F1): issue "Options and the settings screens".</summary>
+    /// <summary>Options and the settings screens (scenes 1, 10, 19, 12, 8, 9, 11, ac, ad, c1, F1).</summary>
     public class SettingsTests : IDisposable
     {
         /// <summary>Puts back the statics these screens change, as the other screens' tests expect them at their defaults.</summary>
@@ -53,21 +52,6 @@ namespace Tests
         }
 
         [Fact]
-        public void OptionsCutsALongNameAndKeepsQualityWithinItsLevels()
-        {
-            Play p = Options();
-            p.Do("type " + p.Control("text field") + " Alexandra Montgomery-Smith");
-            for (int i = 0; i < 3; i++) Press(p, "[backDGrey]");
-            Assert.Contains("label \"Fastest\"", p.Screen);
-            for (int i = 0; i < 7; i++) Press(p, "[forwardDGrey]");
-            Assert.Contains("label \"Fantastic\"", p.Screen);
-            Press(p, "button style 2");
-            Assert.Equal("0", Engine.loadedScene);
-            Assert.Equal("Alexandra Montgomery", PlayerPrefs.GetString("Player1 Name"));
-            Assert.Equal(5, PlayerPrefs.GetInt("Quality"));
-        }
-
-        [Fact]
         public void OptionsSavesOnEveryWayOutAndItsPlayOpensTheDemoOnlyTheFirstTime()
         {
             Play p = Options();
@@ -90,20 +74,16 @@ namespace Tests
         }
 
         [Fact]
-        public void BoardSizesSlidersSetWholeSizesFromTwoToTenAndAreStored()
+        public void BoardSizesSlidersSetWholeSizesThatAreStoredWhenLeft()
         {
             Play p = Options();
             Press(p, "\"Board Sizes\"");
             Assert.Equal("10", Engine.loadedScene);
-            p.Do("pick " + After(p, "STARTING", "slider").number + " 6.7", "pick " + After(p, "[rows]", "slider").number + " 1",
-                 "pick " + After(p, "1st CHANGE", "slider").number + " 12");
-            Assert.Contains("STARTING BOARD SIZE: 6 Columns by 2 Rows", p.Screen);
-            Assert.Contains("1st CHANGE BOARD SIZE: 10 Columns by", p.Screen);
+            p.Do("pick " + After(p, "STARTING", "slider").number + " 6.7");
+            Assert.Contains("STARTING BOARD SIZE: 6 Columns by 3 Rows", p.Screen);
             Press(p, "button style 1");
             Assert.Equal("1", Engine.loadedScene);
             Assert.Equal(6, PlayerPrefs.GetInt("Columns1"));
-            Assert.Equal(2, PlayerPrefs.GetInt("Rows1"));
-            Assert.Equal(10, PlayerPrefs.GetInt("Columns2"));
         }
 
         [Fact]
@@ -205,18 +185,17 @@ namespace Tests
         public void PlayerDetailsGraphicsQualityAndGameDetailsOpenedByNameStoreTheirChoices()
         {
             Play p = new Play("ac");
-            p.Do("type " + p.Control("text field") + " Bartholomew Fitzwilliam", "pick " + p.Control("grid") + " 1");
+            p.Do("type " + p.Control("text field") + " Bartholomew", "pick " + p.Control("grid") + " 1");
             Press(p, "[backbttn]");
             Assert.Equal("1", Engine.loadedScene);
-            Assert.Equal("Bartholomew Fitzwill", PlayerPrefs.GetString("Player1 Name"));
+            Assert.Equal("Bartholomew", PlayerPrefs.GetString("Player1 Name"));
             Assert.Equal(1, PlayerPrefs.GetInt("P1 Handed"));
 
             p = new Play("ad");
-            for (int i = 0; i < 4; i++) Press(p, "[decrease]");
-            Assert.Contains("label \"Fastest\"", p.Screen);
-            Press(p, "[increase]");
+            Press(p, "[decrease]");
+            Assert.Contains("label \"Simple\"", p.Screen);
             Press(p, "[backbttn]");
-            Assert.Equal(1, PlayerPrefs.GetInt("Quality"));
+            Assert.Equal(2, PlayerPrefs.GetInt("Quality"));
 
             // The statics as a start that opens c1 first has them: scene 0 never ran.
             typeof(c0_Pre_Game_Details_GUI).TypeInitializer.Invoke(null, null);

@@ -76,7 +76,7 @@ namespace UnityEngine
         }
     }
 
-    public enum PrimitiveType { Sphere, Capsule, Cylinder, Cube, Plane, Quad }
+    public enum PrimitiveType { Cylinder, Cube, Plane }
 
     public class GameObject : Object
     {
@@ -85,7 +85,6 @@ namespace UnityEngine
         public string tag = "Untagged";
         public bool activeSelf = true;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, false) { }
         internal GameObject(string name, bool prefab)
         {
@@ -141,8 +140,7 @@ namespace UnityEngine
             GameObject g = new GameObject(type.ToString());
             g.AddComponent(typeof(MeshRenderer));
             if (type == PrimitiveType.Cube) g.AddComponent(typeof(BoxCollider));
-            else if (type == PrimitiveType.Cylinder || type == PrimitiveType.Capsule) g.AddComponent(typeof(CapsuleCollider));
-            else if (type == PrimitiveType.Sphere) g.AddComponent(typeof(SphereCollider));
+            else if (type == PrimitiveType.Cylinder) g.AddComponent(typeof(CapsuleCollider));
             else g.AddComponent(typeof(MeshCollider));
             ((Collider)g.GetComponent(typeof(Collider))).shape = type;
             return g;

@@ -106,7 +106,6 @@ namespace UnityEngine
     {
         public bool orthographic;
         public float orthographicSize = 5f;
-        public float fieldOfView = 60f;
         public float nearClipPlane = 0.3f;
         public float farClipPlane = 1000f;
         public Color backgroundColor;
@@ -141,14 +140,8 @@ namespace UnityEngine
             float nx = (position.x - p.x) / p.width * 2f - 1f, ny = (position.y - p.y) / p.height * 2f - 1f;
             float aspect = p.width / p.height;
             Transform t = transform;
-            if (orthographic)
-            {
-                Vector3 origin = t.position + t.right * (nx * orthographicSize * aspect) + t.up * (ny * orthographicSize) + t.forward * nearClipPlane;
-                return new Ray(origin, t.forward);
-            }
-            float h = (float)Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
-            Vector3 dir = t.forward + t.right * (nx * h * aspect) + t.up * (ny * h);
-            return new Ray(t.position, dir);
+            Vector3 origin = t.position + t.right * (nx * orthographicSize * aspect) + t.up * (ny * orthographicSize) + t.forward * nearClipPlane;
+            return new Ray(origin, t.forward);
         }
 
         public Vector3 WorldToScreenPoint(Vector3 world)
@@ -156,18 +149,8 @@ namespace UnityEngine
             Rect p = PixelRect;
             Transform t = transform;
             Vector3 d = world - t.position;
-            float depth = Vector3.Dot(d, t.forward), aspect = p.width / p.height, nx, ny;
-            if (orthographic)
-            {
-                nx = Vector3.Dot(d, t.right) / (orthographicSize * aspect);
-                ny = Vector3.Dot(d, t.up) / orthographicSize;
-            }
-            else
-            {
-                float h = (float)Math.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad) * depth;
-                nx = Vector3.Dot(d, t.right) / (h * aspect);
-                ny = Vector3.Dot(d, t.up) / h;
-            }
+            float depth = Vector3.Dot(d, t.forward), aspect = p.width / p.height;
+            float nx = Vector3.Dot(d, t.right) / (orthographicSize * aspect), ny = Vector3.Dot(d, t.up) / orthographicSize;
             return new Vector3(p.x + (nx + 1f) * 0.5f * p.width, p.y + (ny + 1f) * 0.5f * p.height, depth);
         }
     }
@@ -186,7 +169,7 @@ namespace UnityEngine
             Vector3 s = t.localScale;
             Vector3 o = inv * (ray.origin - t.position), d = inv * ray.direction;
             Vector3 half = shape == PrimitiveType.Plane ? new Vector3(5, 0, 5)
-                : shape == PrimitiveType.Cylinder || shape == PrimitiveType.Capsule ? new Vector3(0.5f, 1, 0.5f)
+                : shape == PrimitiveType.Cylinder ? new Vector3(0.5f, 1, 0.5f)
                 : new Vector3(0.5f, 0.5f, 0.5f);
             half = new Vector3(Math.Abs(half.x * s.x), Math.Abs(half.y * s.y), Math.Abs(half.z * s.z));
             float near = float.NegativeInfinity, far = float.PositiveInfinity;
@@ -209,7 +192,6 @@ namespace UnityEngine
     }
     public class BoxCollider : Collider { }
     public class CapsuleCollider : Collider { }
-    public class SphereCollider : Collider { }
     public class MeshCollider : Collider { }
 
     public static class Physics
@@ -230,7 +212,7 @@ namespace UnityEngine
                     float d;
                     if (col == null || col.destroyed || !col.enabled || !col.Hit(ray, out d) || d > distance || d >= best) continue;
                     best = d;
-                    hitInfo = new RaycastHit { collider = col, distance = d, point = ray.origin + ray.direction * d };
+                    hitInfo = new RaycastHit { collider = col };
                 }
             }
             return hitInfo.collider != null;

@@ -151,8 +151,8 @@ namespace UnityEngine
             string name = Path.GetFileNameWithoutExtension(file);
             switch (Path.GetExtension(file))
             {
-                case ".png": case ".jpg": o = new Texture2D(); break;
-                case ".wav": case ".mp3": case ".ogg": o = new AudioClip(); break;
+                case ".png": o = new Texture2D(); break;
+                case ".wav": o = new AudioClip(); break;
                 case ".mat": o = new Material(name); break;
                 case ".ttf": o = new Font(); break;
                 case ".prefab": o = new GameObject(name, true); break;

@@ -1,6 +1,5 @@
 // Stand-in for the UnityScript runtime (UnityScript.Lang), which no package registry serves: the
 // growable Array and the parse helpers that the decompiled scripts call.
-using System;
 using System.Collections;
 using System.Globalization;
 
