@@ -7,27 +7,18 @@ namespace Tests
     /// <summary>Get Ready, the 1- to 4-player game and its results, played from the start with typed commands and touches.</summary>
     public class GameTests
     {
-        // Scene 0 with the player count chosen, then Play (the first Play opens the demo: back, and Play again).
+        // Scene 0, then Get Ready for that many players.
         static Play GetReady(int players, string prefsFile = null)
         {
             Play play = new Play(prefsFile: prefsFile);
-            play.Do("press " + play.Control("[" + players + "Player]"), "press 4");
-            if (Engine.loadedScene == "5") play.Do("key Escape", "press 4");
+            play.ToGetReady(players);
             Assert.Equal("2", Engine.loadedScene);
             return play;
         }
 
         static string Text(string name) { return GameObject.Find(name).GetComponent<TextMesh>().text; }
-        static int Score(int player) { return int.Parse(Text("Player" + player + " Score Text").Substring("Score: ".Length)); }
         static string Touch(string name, int finger) { return "\"" + name + "\" 0 " + finger; }
         static string Home(int player) { return GameObject.FindWithTag("P" + player + " Home").name; }
-
-        // The board tile that shows player n's search picture.
-        static string Tile(int player)
-        {
-            Texture wanted = GameObject.FindWithTag("P" + player + " Search").renderer.material.mainTexture;
-            return Enumerable.Range(1, 49).Select(i => GameObject.Find("" + i)).First(g => g != null && g.renderer.material.mainTexture == wanted).name;
-        }
 
         // Each player given touches home at once (finger = index): the first search picture shows.
         static void Start(Play play, params int[] players)
@@ -38,7 +29,7 @@ namespace Tests
         // One round: the tile with the search picture, then home, which scores and shows the next picture.
         static void Round(Play play, params int[] players)
         {
-            play.Do("touch " + string.Join(" & ", players.Select((p, f) => Touch(Tile(p), f))));
+            play.Do("touch " + string.Join(" & ", players.Select((p, f) => Touch(Play.Tile(p).name, f))));
             play.Do("touch " + string.Join(" & ", players.Select((p, f) => Touch(Home(p), f))));
         }
 
@@ -90,7 +81,7 @@ namespace Tests
             Assert.Equal("0.0", Text("Player 1 Time Text"));
             Start(play, 1);
             for (int i = 0; i < 8; i++) Round(play, 1);
-            Assert.True(Score(1) > 35000, Text("Player1 Score Text"));
+            Assert.True(Play.Score(1) > 35000, Text("Player1 Score Text"));
             Assert.NotEqual("0.0", Text("Player 1 Time Text"));
 
             play.Do("wait 120");
@@ -118,9 +109,9 @@ namespace Tests
             Play play = GetReady(1);
             play.Do("press 4", "wait 6");
             Start(play, 1);
-            int before = Score(1);
+            int before = Play.Score(1);
             string search = GameObject.FindWithTag("P1 Search").renderer.material.mainTexture.name;
-            GameObject wrong = Enumerable.Range(1, 9).Select(i => GameObject.Find("" + i)).First(g => g.name != Tile(1));
+            GameObject wrong = Enumerable.Range(1, 9).Select(i => GameObject.Find("" + i)).First(g => g.name != Play.Tile(1).name);
             Texture picture = wrong.renderer.material.mainTexture;
             Vector2 at = Camera.main.WorldToScreenPoint(wrong.transform.position);
             Engine.QueueTouches(new[] { TouchPhase.Began, TouchPhase.Ended }.Select(p => new[] { Engine.Finger(0, at, Vector2.zero, p) }));
@@ -134,7 +125,7 @@ namespace Tests
             // About 1.1 s of the 10 s round gone: 5000 * 8.9 / 10; the next round is 10 - 0.05 * 8.9 = 9.56 s long,
             // 9.4 two frames on.
             Round(play, 1);
-            Assert.InRange(Score(1) - before, 4400, 4500);
+            Assert.InRange(Play.Score(1) - before, 4400, 4500);
             Assert.Equal("9.4", Text("Player 1 Time Text"));
         }
 
@@ -169,7 +160,7 @@ namespace Tests
             for (int i = 0; i < 4; i++) Round(play, 1, 2);
             Round(play, 2, 1);
             Round(play, 2);
-            Assert.True(Score(2) > Score(1) + 3000);
+            Assert.True(Play.Score(2) > Play.Score(1) + 3000);
 
             play.Do("wait 120");
             string results = play.Screen;

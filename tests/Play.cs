@@ -57,6 +57,23 @@ namespace Tests
             return found[nth].number;
         }
 
+        /// <summary>From the main menu: the player count, then Play (the first Play opens the demo: back, and Play again).</summary>
+        public void ToGetReady(int players)
+        {
+            Do("press " + Control("[" + players + "Player]"), "press 4");
+            if (Engine.loadedScene == "5") Do("key Escape", "press 4");
+        }
+
+        /// <summary>Player <paramref name="player"/>'s score, as the board's score text shows it.</summary>
+        public static int Score(int player) { return int.Parse(GameObject.Find("Player" + player + " Score Text").GetComponent<TextMesh>().text.Substring("Score: ".Length)); }
+
+        /// <summary>The board tile that shows player <paramref name="player"/>'s search picture.</summary>
+        public static GameObject Tile(int player)
+        {
+            Texture wanted = GameObject.FindWithTag("P" + player + " Search").renderer.material.mainTexture;
+            return Enumerable.Range(1, 49).Select(i => GameObject.Find("" + i)).First(g => g != null && g.renderer.material.mainTexture == wanted);
+        }
+
         public string Screen { get { return string.Join("\n", Engine.controls.Select(c => c.ToString())); } }
     }
 }

@@ -19,8 +19,7 @@ namespace Tests
                     play.Do("pick " + Engine.controls.First(c => c.number > play.Control("\"" + option + "\"") && c.kind == "grid").number + " 0");
                 play.Do("press " + play.Control("button style 1"), "key Escape");
             }
-            play.Do("press " + play.Control("[" + players + "Player]"), "press 4");
-            if (Engine.loadedScene == "5") play.Do("key Escape", "press 4");
+            play.ToGetReady(players);
             play.Do("press 4", "wait 5.5");
             return play;
         }
@@ -28,26 +27,19 @@ namespace Tests
         static GameObject Tagged(string tag) { return GameObject.FindWithTag(tag); }
         static string Touch(string tag) { return "touch \"" + Tagged(tag).name + "\""; }
         static string Texture(string tag) { return Tagged(tag).renderer.material.mainTexture.name; }
-        static int Score(int player) { return int.Parse(GameObject.Find("Player" + player + " Score Text").GetComponent<TextMesh>().text.Substring("Score: ".Length)); }
         static GameObject[] Tiles { get { return Enumerable.Range(1, 49).Select(i => GameObject.Find("" + i)).Where(g => g != null).ToArray(); } }
         static string[] Glowing { get { return Tiles.Where(t => t.renderer.material.shader.name == "Particles/Additive (Soft)").Select(t => t.name).ToArray(); } }
         static GameObject[] Named(string name) { return Engine.SceneObjects().Where(o => o.name == name).ToArray(); }
-
-        // The board tile that shows player n's search picture.
-        static GameObject Tile(int player)
-        {
-            return Tiles.First(g => g.renderer.material.mainTexture == Tagged("P" + player + " Search").renderer.material.mainTexture);
-        }
 
         // Home, the tile with the search picture, home again (which ends a round whose time may have run out and
         // starts the next with a full timer); then the tile and home once more: the score rises.
         static void Round(Play play, int player)
         {
             play.Do(Touch("P" + player + " Home"));
-            play.Do("touch " + Tile(player).name, Touch("P" + player + " Home"));
-            int before = Score(player);
-            play.Do("touch " + Tile(player).name, Touch("P" + player + " Home"));
-            Assert.True(Score(player) > before + 1000, "no score at t=" + Time.time);
+            play.Do("touch " + Play.Tile(player).name, Touch("P" + player + " Home"));
+            int before = Play.Score(player);
+            play.Do("touch " + Play.Tile(player).name, Touch("P" + player + " Home"));
+            Assert.True(Play.Score(player) > before + 1000, "no score at t=" + Time.time);
         }
 
         // Runs frames until the game clock shows that many seconds left.
@@ -69,10 +61,10 @@ namespace Tests
         {
             Play play = Game(1);
             play.Do(Touch("P1 Home"));
-            GameObject target = Tile(1), find = Tagged("P1 Find");
-            int before = Score(1);
+            GameObject target = Play.Tile(1), find = Tagged("P1 Find");
+            int before = Play.Score(1);
             play.Do(Touch("P1 Find"));
-            Assert.Equal(before - 5000, Score(1));
+            Assert.Equal(before - 5000, Play.Score(1));
             Assert.Equal("Sociable_battlevel4", Texture("P1 Power Pack"));
             Assert.Equal("sonar1", Named("Sonar1").Single().GetComponent<AudioSource>().clip.name);
             Assert.NotNull(find.GetComponent<d3f_ParticleRingEffect>());
@@ -97,9 +89,9 @@ namespace Tests
                 Assert.Equal("Sociable_battlevel" + units, Texture("P1 Power Pack"));
                 play.Do("wait 1.6");
             }
-            int before = Score(1);
+            int before = Play.Score(1);
             play.Do(Touch("P1 Find"));
-            Assert.InRange(before - Score(1), 0, 10);
+            Assert.InRange(before - Play.Score(1), 0, 10);
             Assert.Null(Tagged("P1 Find").GetComponent<d3f_ParticleRingEffect>());
             Assert.Equal(0, d3f_batt_level_P1.battLevelP1);
         }
@@ -109,26 +101,26 @@ namespace Tests
         {
             Play play = Game(2);
             play.Do(Touch("P2 Home"));
-            GameObject target = Tile(2);
-            int before = Score(1);
+            GameObject target = Play.Tile(2);
+            int before = Play.Score(1);
             play.Do(Touch("P1 Sab"));
-            Assert.InRange(before - Score(1), 5000, 5010);
+            Assert.InRange(before - Play.Score(1), 5000, 5010);
             Assert.Equal("Sociable_battlevel4", Texture("P1 Power Pack"));
             Assert.Equal(0f, target.renderer.material.color.a);
             Assert.False(target.collider.enabled);
             Assert.Single(Named("PE9(Clone)"));
 
             // Touched while hidden, the tile is not reached: home then scores nothing.
-            int p2 = Score(2);
+            int p2 = Play.Score(2);
             play.Do("touch " + target.name, Touch("P2 Home"), "wait 4.5");
-            Assert.True(Score(2) <= p2);
+            Assert.True(Play.Score(2) <= p2);
             Assert.False(target.collider.enabled);
             play.Do("wait 0.5");
             Assert.Equal(1f, target.renderer.material.color.a);
             Assert.True(target.collider.enabled);
             Assert.Equal(2, Named("PE9(Clone)").Length);
             play.Do("touch " + target.name, Touch("P2 Home"));
-            Assert.True(Score(2) > p2 + 1000);
+            Assert.True(Play.Score(2) > p2 + 1000);
         }
 
         [Fact]
@@ -138,7 +130,7 @@ namespace Tests
             play.Do(Touch("P2 Home"), Touch("P3 Home"));
             play.Do(Touch("P1 Sab"), "wait 4.8", Touch("P1 Sab"));
             Assert.Equal(4, d3f_batt_level_P1.battLevelP1);
-            Assert.Contains(Tiles.Single(t => !t.collider.enabled), new[] { Tile(2), Tile(3) });
+            Assert.Contains(Tiles.Single(t => !t.collider.enabled), new[] { Play.Tile(2), Play.Tile(3) });
             play.Do("wait 0.3", Touch("P1 Sab"));
             Assert.Equal(3, d3f_batt_level_P1.battLevelP1);
         }
@@ -147,13 +139,13 @@ namespace Tests
         public void PauseFreezesTheGameAndOnlyTheSamePlayerResumesAfterFiveSeconds()
         {
             Play play = Game(2);
-            int before = Score(1);
+            int before = Play.Score(1);
             float frozen = Time.time;
             play.Do(Touch("P1 Pause"));
             Assert.Equal(0f, Time.timeScale);
             Assert.Equal("Sociable_play", Texture("P1 Pause"));
             Assert.Equal("Sociable_battlevel3", Texture("P1 Power Pack"));
-            Assert.InRange(before - Score(1), 5000, 5010);
+            Assert.InRange(before - Play.Score(1), 5000, 5010);
             Assert.False(Tagged("P1 Home").collider.enabled || Tagged("P2 Home").collider.enabled);
 
             // While paused: home buttons do not respond, the other player cannot pause, an early touch does not resume.
