@@ -55,7 +55,6 @@ namespace Start
             {
                 output.WriteLine("bad command: " + line.Trim() + " (" + e.Message + ")");
             }
-            PlayerPrefs.Save();
             if (Engine.quitRequested) Ended = true;
             return !Ended;
         }
