@@ -53,7 +53,7 @@ public class a0a_Touch_MM_Cube : MonoBehaviour
     /// <summary>
     /// Обновлении при касании.
     /// </summary>
-    void FixedUpdate()
+    void Update()
     {
         if (Input.touchCount > 0)
         {
