@@ -299,7 +299,7 @@ public class a1_Game_Demo : MonoBehaviour
 			move_to_next_demo++;
 		}
 		// Start waits for the countdown to end; Update runs meanwhile.
-		yield return StartCoroutine("Countdown",c0_Pre_Game_Details_GUI.CDTime);
+		yield return StartCoroutine("Countdown",(int)c0_Pre_Game_Details_GUI.CDTime);
 	}
 
 	/// <summary>
