@@ -139,7 +139,8 @@ public class b0_Settings_GUI_F1 : MonoBehaviour
 					bttnNoise();
 					// Sends whatever is in m_PIN as the verifier along with the request token from
 					// the earlier step.
-					StartCoroutine(API.GetAccessToken(CONSUMER_KEY, CONSUMER_SECRET, m_RequestTokenResponse.Token, m_PIN, new AccessTokenCallback(OnAccessTokenCallback)));
+					if (m_RequestTokenResponse != null)
+						StartCoroutine(API.GetAccessToken(CONSUMER_KEY, CONSUMER_SECRET, m_RequestTokenResponse.Token, m_PIN, new AccessTokenCallback(OnAccessTokenCallback)));
 				}
 				GUI.skin = MS3Skin;
 				GUILayout.Label("Flirty Fingers does not require your Twitter details at any time. Twitter provides a Flirty Fingers app pin to keep your details safe.", GUILayout.MaxWidth(Screen.width), GUILayout.MaxHeight(Screen.height * (1 - headerHeight - doneBttnHeight) * commentHeight));
@@ -164,7 +165,8 @@ public class b0_Settings_GUI_F1 : MonoBehaviour
 				if (GUILayout.Button("Confirm", GUILayout.MaxWidth(Screen.width), GUILayout.MaxHeight(Screen.height * (1 - headerHeight - doneBttnHeight) * headerHeight2)))
 				{
 					bttnNoise();
-					StartCoroutine(API.GetAccessToken(CONSUMER_KEY, CONSUMER_SECRET, m_RequestTokenResponse.Token, m_PIN, new AccessTokenCallback(OnAccessTokenCallback)));
+					if (m_RequestTokenResponse != null)
+						StartCoroutine(API.GetAccessToken(CONSUMER_KEY, CONSUMER_SECRET, m_RequestTokenResponse.Token, m_PIN, new AccessTokenCallback(OnAccessTokenCallback)));
 				}
 				GUI.skin = MS3Skin;
 				GUILayout.Label("Flirty Fingers does not require your Twitter details at any time. Twitter provides a Flirty Fingers app pin to keep your details safe.", GUILayout.MaxWidth(Screen.width), GUILayout.MaxHeight(Screen.height * (1 - headerHeight - doneBttnHeight) * commentHeight));
