@@ -345,7 +345,7 @@ public class d0_Game_Engine_1P : MonoBehaviour
 		c0_Pre_Game_Details_GUI.gameState = "preStart";
 
 		// Begin is signalled to the event handler only after the countdown wait has finished.
-		yield return StartCoroutine("Countdown", c0_Pre_Game_Details_GUI.CDTime);
+		yield return StartCoroutine("Countdown", (int)c0_Pre_Game_Details_GUI.CDTime);
 	}
 
 	public virtual IEnumerator Countdown(int CDTime)
@@ -365,8 +365,9 @@ public class d0_Game_Engine_1P : MonoBehaviour
 			AdvertisementHandler.ShowAds();
 			bttnNoise2();
 			Application.LoadLevel(0);
+		} else if (gameEvent < 9) {
+			c0_Pre_Game_Details_GUI.gameState = "inGame";
 		}
-		c0_Pre_Game_Details_GUI.gameState = "inGame";
 
 		// The start sound plays once the countdown has run out, when 120 s or less are left. The
 		// named object is never destroyed, so the Find check keeps it to one play per round.
