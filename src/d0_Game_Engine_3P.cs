@@ -375,7 +375,7 @@ public class d0_Game_Engine_3P : MonoBehaviour
 		d3b_Time_Counter_P2.timeP2ValueCalc = c0_Pre_Game_Details_GUI.CDTime;
 		d3b_Time_Counter_P3.timeP3ValueCalc = c0_Pre_Game_Details_GUI.CDTime;
 		c0_Pre_Game_Details_GUI.gameState = "preStart";
-		yield return this.StartCoroutine("Countdown", c0_Pre_Game_Details_GUI.CDTime);
+		yield return this.StartCoroutine(this.Countdown((int)c0_Pre_Game_Details_GUI.CDTime));
 	}
 
 	public virtual IEnumerator Countdown(int CDTime)
@@ -399,7 +399,10 @@ public class d0_Game_Engine_3P : MonoBehaviour
 			this.bttnNoise2();
 			Application.LoadLevel(0);
 		}
-		c0_Pre_Game_Details_GUI.gameState = "inGame";
+		if (c0_Pre_Game_Details_GUI.gameState == "preStart" && d0_Game_Engine_3P.gameLength <= this.staticGameLength - c0_Pre_Game_Details_GUI.CDTime)
+		{
+			c0_Pre_Game_Details_GUI.gameState = "inGame";
+		}
 		if (d0_Game_Engine_3P.gameLength <= this.staticGameLength - c0_Pre_Game_Details_GUI.CDTime && GameObject.Find("Start Audio") == (UnityEngine.Object)null)
 		{
 			GameObject startAudio2 = new GameObject("Start Audio");
