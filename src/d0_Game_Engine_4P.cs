@@ -469,7 +469,7 @@ public virtual IEnumerator Start()
 	
 	c0_Pre_Game_Details_GUI.gameState = "preStart";
 	// Waits here until the countdown has released the player event handlers.
-	yield return StartCoroutine("Countdown", c0_Pre_Game_Details_GUI.CDTime);
+	yield return StartCoroutine("Countdown", (int)c0_Pre_Game_Details_GUI.CDTime);
 }
 
 public virtual IEnumerator Countdown(int CDTime)
@@ -503,7 +503,8 @@ bttnNoise2();
 Application.LoadLevel (0);
 }
 
-c0_Pre_Game_Details_GUI.gameState = "inGame";
+if(c0_Pre_Game_Details_GUI.gameState == "preStart" && gameLength <= staticGameLength-c0_Pre_Game_Details_GUI.CDTime)
+{c0_Pre_Game_Details_GUI.gameState = "inGame";}
 
 GameObject Objects3;
 GameObject mainObject;
