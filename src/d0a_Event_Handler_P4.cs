@@ -79,15 +79,22 @@ public class d0a_Event_Handler_P4 : UnityEngine.MonoBehaviour {
 			c0_Pre_Game_Details_GUI.eventCountP4 += 1;
 		}
 		if (eventHandler4 == "SearchBttnShown" && c0_Pre_Game_Details_GUI.gameState == "inGame") {
-			if (d1a_Touch_Handler1.hitObject1.name != (null) || d1a_Touch_Handler2.hitObject2.name != (null)) {
-				// Touched object names must parse as integers from 1 upward. They index
+			if (d1a_Touch_Handler1.hitObject1 != null || d1a_Touch_Handler2.hitObject2 != null) {
+				// Touched object names that parse as integers from 1 upward index
 				// bttnMatArray, which is 1-based here. A match with the shown texture, from either
 				// touch handler, ends the round.
-				if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(d3_AssignMaterials.bttnMatArray[int.Parse(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, d1a_Touch_Handler1.hitObject1.name)) - 1], currentSearchBttn4) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(d3_AssignMaterials.bttnMatArray[int.Parse(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, d1a_Touch_Handler2.hitObject2.name)) - 1], currentSearchBttn4)) {
+				if (IsSearchMatch(d1a_Touch_Handler1.hitObject1) || IsSearchMatch(d1a_Touch_Handler2.hitObject2)) {
 					eventHandler4 = "Begin";
 				}
 			}
 		}
+	}
+	private static bool IsSearchMatch(UnityEngine.GameObject hit) {
+		int index;
+		if (hit == null || !int.TryParse(hit.name, out index)) {
+			return false;
+		}
+		return Boo.Lang.Runtime.RuntimeServices.EqualityOperator(d3_AssignMaterials.bttnMatArray[index - 1], currentSearchBttn4);
 	}
 	public virtual void Main() {
 	}
