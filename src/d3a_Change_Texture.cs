@@ -142,9 +142,11 @@ public class d3a_Change_Texture : MonoBehaviour
 		{
 			// Reset to original
 			gameObject.renderer.material.mainTexture = (Texture) d3_AssignMaterials.bttnMatArray[ int.Parse("" + gameObject.name)-1];
-			// Clears both last-pressed references whenever this tile is untouched.
-			d3_AssignMaterials.lastBttnPressed1 = GameObject.Find("");
-			d3_AssignMaterials.lastBttnPressed2 = GameObject.Find("");
+			// Clears a last-pressed reference that still points at this tile once it is untouched.
+			if (d3_AssignMaterials.lastBttnPressed1 == gameObject)
+				d3_AssignMaterials.lastBttnPressed1 = GameObject.Find("");
+			if (d3_AssignMaterials.lastBttnPressed2 == gameObject)
+				d3_AssignMaterials.lastBttnPressed2 = GameObject.Find("");
 		}
 	}
 	
