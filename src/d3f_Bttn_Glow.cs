@@ -62,15 +62,17 @@ public class d3f_Bttn_Glow : MonoBehaviour
 				// Integer Range excludes numberOfCubes, so the tile with the highest number is
 				// never picked. Both picks can land on the same tile.
 				currentCubeGlowing = GameObject.Find("" + UnityEngine.Random.Range(1, numberOfCubes));
-				// Throws if the tile with this name no longer exists, for example after it was
-				// blown up.
-				currentCubeGlowing.renderer.material.shader = Shader.Find("Particles/Additive (Soft)");
+				// Stays null if the tile with this name no longer exists, for example after it was
+				// blown up; a new pick then follows on the next frame.
+				if (currentCubeGlowing)
+					currentCubeGlowing.renderer.material.shader = Shader.Find("Particles/Additive (Soft)");
 				
 				
 				if (currentCubeGlowing2)
 					currentCubeGlowing2.renderer.material.shader = Shader.Find("Transparent/Diffuse");
 				currentCubeGlowing2 = GameObject.Find("" + UnityEngine.Random.Range(1, numberOfCubes));
-				currentCubeGlowing2.renderer.material.shader = Shader.Find("Particles/Additive (Soft)");
+				if (currentCubeGlowing2)
+					currentCubeGlowing2.renderer.material.shader = Shader.Find("Particles/Additive (Soft)");
 
 				timeLastCubeGlowed = Time.time;
 			}	
