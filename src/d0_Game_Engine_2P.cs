@@ -392,7 +392,7 @@ public class d0_Game_Engine_2P : MonoBehaviour {
 		
 		// Start waits for the countdown coroutine. Play only begins when both event handlers
 		// receive "Begin".
-		yield return StartCoroutine("Countdown", c0_Pre_Game_Details_GUI.CDTime);
+		yield return StartCoroutine("Countdown", (int)c0_Pre_Game_Details_GUI.CDTime);
 	}
 	
 	
@@ -423,9 +423,10 @@ public class d0_Game_Engine_2P : MonoBehaviour {
 			Application.LoadLevel(0);
 		}
 			
-		// This is set on every frame, so "inGame" overwrites "preStart" at once, and also
-		// overwrites the end state until the scene changes.
-		c0_Pre_Game_Details_GUI.gameState = "inGame";
+		// "inGame" follows "preStart" once the countdown has run out; the end and exit states stay.
+		if (c0_Pre_Game_Details_GUI.gameState == "preStart" && gameLength <= staticGameLength - c0_Pre_Game_Details_GUI.CDTime) {
+			c0_Pre_Game_Details_GUI.gameState = "inGame";
+		}
 		//this plays the audio sound only towards the beginning of the game
 		if ( gameLength <= staticGameLength - c0_Pre_Game_Details_GUI.CDTime && GameObject.Find("Start Audio") == null ) {
 			GameObject startAudio2Object = new GameObject("Start Audio");
