@@ -127,6 +127,11 @@ namespace Tests
             Round(play, 1);
             Assert.InRange(Play.Score(1) - before, 4400, 4500);
             Assert.Equal("9.4", Text("Player 1 Time Text"));
+
+            // The tile found by the second finger alone ends the round as well.
+            before = Play.Score(1);
+            play.Do("touch " + Touch(Play.Tile(1).name, 1), "touch " + Touch(Home(1), 0));
+            Assert.True(Play.Score(1) > before);
         }
 
         [Fact]
