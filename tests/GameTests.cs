@@ -204,8 +204,11 @@ namespace Tests
         {
             Play play = GetReady(1);
             play.Do("press 4", "wait 126");
+            // The round has ended: the board's score no longer changes.
+            int board = Play.Score(1);
             Assert.Contains("scroll view at (0.0, 150.0)", play.Do("swipe 640 300 0 50"));
             Assert.Contains("scroll view at (0.0, 158.0)", play.Do("wait 3"));
+            Assert.Equal(board, Play.Score(1));
             play.Do("press " + play.Control("style 37"));
             Assert.Contains("URL opened", play.Do("press " + play.Control("\"Rate App\"")));
             play.Do("press " + play.Control("style 14"));
