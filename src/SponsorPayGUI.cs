@@ -27,7 +27,6 @@ public class SponsorPayGUI : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool flag = true;
         // Each flag guards a one-time setup step, so later calls to OnGUI repeat none of them.
         if (!startEnabled)
         {
@@ -47,7 +46,7 @@ public class SponsorPayGUI : MonoBehaviour
             runRequestNewCoinsEnabled = true;
         }
         // The flag is static, so any script can request the offer wall; it opens once per request.
-        if (launchOfferWallEnabled == flag)
+        if (launchOfferWallEnabled)
         {
             launchOfferWallEnabled = false;
             spSDK.launchOfferWall();

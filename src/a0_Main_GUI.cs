@@ -207,7 +207,6 @@ public class a0_Main_GUI : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		Texture image = (Texture)Resources.Load("menu_item/achLGrey_no", typeof(Texture));
 		GUI.skin = HOLOSkin;
 		Color color = GUI.color;
@@ -305,7 +304,7 @@ public class a0_Main_GUI : MonoBehaviour
 		Rect screenRect = new Rect((float)Screen.width * overflowWindowStart, (float)Screen.height * actionBarHeight - topInsetPix, (float)Screen.width * overflowWindowWidth, 2f * (greyLineHeightPix - 1f) + (float)Screen.height * actionBarHeight * actionIconHeight * 3f);
 		// The overflow window is drawn only while keepOverflowWindowOpen is set. overflowWindow
 		// clears it once overflowTime seconds have passed since the button press.
-		if (keepOverflowWindowOpen == flag)
+		if (keepOverflowWindowOpen)
 		{
 			screenRect = GUI.Window(0, screenRect, overflowWindow, string.Empty, GUI.skin.customStyles[38]);
 		}

@@ -254,8 +254,6 @@ public class a1_Pre_Game_Demo : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        // This flag is always true, so the comparisons below just test the window flags.
-        bool THENULLBOOLEAN = true;
         size = 1;
         Texture icon_MENU_ARROW_UP_RIGHT_BUTTON = (Texture)Resources.Load("menu_item/posarrow1", typeof(Texture));
         Texture icon_MENU_ARROW_UP_LEFT_BUTTON = (Texture)Resources.Load("menu_item/posarrow2", typeof(Texture));
@@ -343,7 +341,7 @@ public class a1_Pre_Game_Demo : MonoBehaviour
         // The window is three icon rows high plus two divider lines, each one pixel shorter than
         // the grey line. With 50 px rows and greyLineHeightPix 3 that is 2 * 2 + 150 = 154 px.
         Rect newOverflowWindowRect = new Rect(Screen.width * overflowWindowStart, Screen.height * actionBarHeight - topInsetPix, Screen.width * overflowWindowWidth, 2 * (greyLineHeightPix - 1) + (Screen.height * actionBarHeight) * (actionIconHeight) * 3);
-        if(THENULLBOOLEAN == (keepOverflowWindowOpen))
+        if(keepOverflowWindowOpen)
             newOverflowWindowRect = GUI.Window(0, newOverflowWindowRect, overflowWindow, "", GUI.skin.customStyles[38]);
         GUILayout.EndArea();
         GUILayout.BeginArea(new Rect((Screen.width * ((1 - actionBarWidth) / 2)), (Screen.height * actionBarHeight), (Screen.width * actionBarWidth), (blueLineHeightPix)));
@@ -406,7 +404,7 @@ public class a1_Pre_Game_Demo : MonoBehaviour
         GUILayout.EndArea();
         // The caption window covers the middle 80% of the width, from 65% to 80% of the height.
         Rect newDemoWindowRect = new Rect(Screen.width * 0.1f, Screen.height * 0.65f, Screen.width * 0.8f, Screen.height * 0.15f);
-        if(THENULLBOOLEAN == (keepDemoWindowOpen))
+        if(keepDemoWindowOpen)
             newDemoWindowRect = GUI.Window(1, newDemoWindowRect, demoWindow, "", GUI.skin.customStyles[40]);
         GUI.enabled = false;
     }

@@ -5,10 +5,8 @@ public partial class a1_Stats_GUI : MonoBehaviour
 	//You can destroy/rebuild the windows
 	public virtual void OnGUI()
 	{
-		// The local True holds plain true, so each "== True" test below is the same as testing the
-		// flag itself. Every customStyles index used in this method must exist in HOLOSkin. The
-		// highest used is 38, so the skin needs at least 39 custom styles or the indexer throws.
-		bool True = true;
+		// Every customStyles index used in this method must exist in HOLOSkin. The highest used is
+		// 38, so the skin needs at least 39 custom styles or the indexer throws.
 
 		//Set skin
 		GUI.skin = HOLOSkin;
@@ -165,7 +163,7 @@ public partial class a1_Stats_GUI : MonoBehaviour
 		// plus 2*(3-1) = 4, so 124 px. Its top sits topInsetPix above the bar's bottom edge. The
 		// rect is rebuilt from screen fractions every call, so any position GUI.Window returns is
 		// dropped on the next frame.
-		if(keepOverflowWindowOpen == True)
+		if(keepOverflowWindowOpen)
 		{
 			//Structure of window: top inset offset, then -1 for each grey line, 3 icons worth of height
 			Rect windowRect7 = new Rect(Screen.width*overflowWindowStart, Screen.height*actionBarHeight-topInsetPix, Screen.width*overflowWindowWidth, 2*(greyLineHeightPix-1)+(Screen.height*actionBarHeight*actionIconHeight*3));
@@ -2334,20 +2332,20 @@ public partial class a1_Stats_GUI : MonoBehaviour
 		// All five message windows use window id 1 and the same rect. The rect is rebuilt from
 		// screen fractions every call, so a dragged window snaps back on the next frame. The flags
 		// are tested independently, so more than one can be true at once.
-		if(keepConfirmWindowOpen == True)
+		if(keepConfirmWindowOpen)
 			windowRect4 = GUI.Window (1, windowRect4, confirmWindow, lang.getText("achConfirmWindow")+achTitlePassedToWindow+"'?", GUI.skin.customStyles[29]);
 		// The OK title only adds an opening quote before the localized title. Any closing quote
 		// must come from the localized achOKWindow text.
-		if(keepOKWindowOpen == True)
+		if(keepOKWindowOpen)
 			windowRect4 = GUI.Window (1, windowRect4, okWindow, "'"+achTitlePassedToWindow+lang.getText("achOKWindow"), GUI.skin.customStyles[29]);
 		// The info title closes with a quote and nothing else.
-		if(keepInfoWindowOpen == True)
+		if(keepInfoWindowOpen)
 			windowRect4 = GUI.Window (1, windowRect4, infoWindow, lang.getText("achInfoWindow")+achTitlePassedToWindow+"'", GUI.skin.customStyles[29]);
 		// The tip and promo windows do not use achTitlePassedToWindow. Their titles come only from
 		// the localized text.
-		if(keepTipWindowOpen == True)
+		if(keepTipWindowOpen)
 			windowRect4 = GUI.Window (1, windowRect4, tipWindow, lang.getText("achTipWindow1"), GUI.skin.customStyles[29]);
-		if(keepPromoWindowOpen == True)
+		if(keepPromoWindowOpen)
 			windowRect4 = GUI.Window (1, windowRect4, promoWindow, lang.getText("achPromoWindow1"), GUI.skin.customStyles[29]);
 	
 		

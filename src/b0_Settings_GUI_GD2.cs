@@ -146,7 +146,6 @@ public class b0_Settings_GUI_GD2:MonoBehaviour {
 	
 	public virtual void OnGUI () {
 		
-		bool keepRunning = true;
 		
 		GUI.skin = HOLOSkin;
 		
@@ -270,10 +269,9 @@ public class b0_Settings_GUI_GD2:MonoBehaviour {
 		// topInsetPix makes the window overlap the bottom edge of the action bar.
 		Rect windowRect = new Rect(Screen.width*overflowWindowStart, Screen.height*actionBarHeight - topInsetPix, Screen.width*overflowWindowWidth, 2*(greyLineHeightPix-1)+Screen.height*actionBarHeight*actionIconHeight*3);
 		
-		// keepRunning is always true, so the window is drawn only while keepOverflowWindowOpen is
-		// set. The returned rect is kept only for this frame, because it is rebuilt above every
+		// The window is drawn only while keepOverflowWindowOpen is set. The returned rect is kept only for this frame, because it is rebuilt above every
 		// call.
-		if (keepOverflowWindowOpen == keepRunning) windowRect = GUI.Window(0, windowRect, overflowWindow, "", GUI.skin.customStyles[38]);
+		if (keepOverflowWindowOpen) windowRect = GUI.Window(0, windowRect, overflowWindow, "", GUI.skin.customStyles[38]);
 		
 		GUILayout.EndArea();
 		

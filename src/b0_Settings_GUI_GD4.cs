@@ -77,7 +77,6 @@ public class b0_Settings_GUI_GD4 : MonoBehaviour {
 	}
 
 	public virtual void OnGUI(){
-		bool ec=true;
 		GUI.skin=HOLOSkin;
 		Color tempColor=GUI.color;
 		tempColor.a=1f;
@@ -175,8 +174,7 @@ public class b0_Settings_GUI_GD4 : MonoBehaviour {
 		// Height fits three rows of icon height plus two separator lines of greyLineHeightPix-1
 		// each, matching the three rows and two labels drawn in overflowWindow.
 		Rect windowRect=new Rect (Screen.width*(overflowWindowStart),Screen.height*actionBarHeight-topInsetPix, Screen.width*overflowWindowWidth, (2*(greyLineHeightPix-1))+Screen.height*actionBarHeight*actionIconHeight*3);
-		// ec is always true here, so this is a plain check of keepOverflowWindowOpen.
-		if (keepOverflowWindowOpen==ec)
+		if (keepOverflowWindowOpen)
 			windowRect=GUI.Window(0,windowRect, overflowWindow,"",GUI.skin.customStyles[38]);
 		GUILayout.EndArea ();
 		

@@ -116,7 +116,6 @@ public class b0_Settings_GUI_GD5 : MonoBehaviour
 	/// </summary>
 	public void OnGUI()
 	{
-        bool ez = true; //ez=equals true
         //set the GUI to the specially created Holo style
         GUI.skin = HOLOSkin;
         //set opacity
@@ -251,7 +250,7 @@ public class b0_Settings_GUI_GD5 : MonoBehaviour
         // The window is only submitted while the flag is set, so it vanishes on the first OnGUI
         // pass after the flag clears. The Rect is rebuilt every frame, so any move returned by
         // GUI.Window does not persist.
-        if (keepOverflowWindowOpen == ez) overflowWindow = GUI.Window(0, overflowWindow, this.overflowWindow, string.Empty, GUI.skin.customStyles[38]); //window function
+        if (keepOverflowWindowOpen) overflowWindow = GUI.Window(0, overflowWindow, this.overflowWindow, string.Empty, GUI.skin.customStyles[38]); //window function
 
 
 

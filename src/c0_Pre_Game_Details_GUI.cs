@@ -413,7 +413,6 @@ forfeit="The losers will ...";
 	/// </summary>
 	public virtual void OnGUI (){
 
-		bool True=true;
 		// Reset every call, so the next button is always drawn at full size.
 		size =1;
 		
@@ -586,7 +585,7 @@ forfeit="The losers will ...";
 		Rect overflowWindowRect = new Rect ((Screen.width*overflowWindowStart) ,(Screen.height*actionBarHeight)-topInsetPix , ((Screen.width*overflowWindowWidth )), (2*(greyLineHeightPix-1) + Screen.height*actionBarHeight*actionIconHeight*3 ));
 		
 		// Window id 0 must stay unique among the GUI.Window calls in this scene.
-		if (keepOverflowWindowOpen == True)overflowWindowRect = GUI.Window(0, overflowWindowRect, overflowWindow, "",GUI.skin.customStyles[38]);
+		if (keepOverflowWindowOpen)overflowWindowRect = GUI.Window(0, overflowWindowRect, overflowWindow, "",GUI.skin.customStyles[38]);
 
 		GUILayout.EndArea();
 		// The blue line sits directly under the action bar and is blueLineHeightPix tall. Player

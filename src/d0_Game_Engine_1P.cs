@@ -600,9 +600,6 @@ public class d0_Game_Engine_1P : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool ec;
-		ec = true;
-
 		size = 1;
 		GUI.skin = HOLOSkin;
 
@@ -699,7 +696,7 @@ public class d0_Game_Engine_1P : MonoBehaviour
 			// greyLineHeightPix - 1 each, which matches what overflowWindow draws.
 			Rect overflowRect = new Rect(Screen.width*overflowWindowStart, Screen.height*actionBarHeight - topInsetPix, Screen.width*overflowWindowWidth, 2*(greyLineHeightPix - 1) + Screen.height*actionBarHeight*actionIconHeight*3);
 			// The window is drawn only while the overflow menu is open.
-			if (keepOverflowWindowOpen == ec) overflowRect = GUI.Window(0, overflowRect, overflowWindow, "", GUI.skin.customStyles[38]);
+			if (keepOverflowWindowOpen) overflowRect = GUI.Window(0, overflowRect, overflowWindow, "", GUI.skin.customStyles[38]);
 			GUILayout.EndArea();
 
 			GUILayout.BeginArea(new Rect(Screen.width*((1 - actionBarWidth)/2), Screen.height*(actionBarHeight), Screen.width*(actionBarWidth), blueLineHeightPix));

@@ -668,7 +668,6 @@ public class d0_Game_Engine_2P : MonoBehaviour {
 	/// that, the GUI is disabled and transparent, so nothing shows during play.
 	/// </summary>
 	public void OnGUI () {
-		bool visible = true;
 		size = 1;
 		//from Holo - overall skin of the game
 		GUI.skin = HOLOSkin;
@@ -787,7 +786,7 @@ public class d0_Game_Engine_2P : MonoBehaviour {
 				// The overflow window is three rows tall, one icon height each, plus two grey
 				// separator lines.
 				Rect overflowWindowRect = new Rect (Screen.width*overflowWindowStart, Screen.height*actionBarHeight-topInsetPix, Screen.width*overflowWindowWidth, 2*(greyLineHeightPix-1) + Screen.height*actionBarHeight*actionIconHeight*3);
-				if (keepOverflowWindowOpen == visible)
+				if (keepOverflowWindowOpen)
 				overflowWindowRect = GUI.Window (0, overflowWindowRect, overflowWindow, "", GUI.skin.customStyles[38]);
 			GUILayout.EndArea ();
 			

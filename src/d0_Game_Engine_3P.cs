@@ -621,7 +621,6 @@ public class d0_Game_Engine_3P : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool showGameStats = true;
 		this.size = 1f;
 		GUI.skin = this.HOLOSkin;
 		Color saveColor = GUI.color;
@@ -757,7 +756,7 @@ public class d0_Game_Engine_3P : MonoBehaviour
 			GUILayout.EndVertical();
 			GUILayout.EndHorizontal();
 			Rect windowRect = new Rect((float)Screen.width * this.overflowWindowStart, (float)Screen.height * this.actionBarHeight - this.topInsetPix, (float)Screen.width * this.overflowWindowWidth, 2f * (this.greyLineHeightPix - 1f) + (float)Screen.height * this.actionBarHeight * this.actionIconHeight * 3f);
-			if (this.keepOverflowWindowOpen == showGameStats)
+			if (this.keepOverflowWindowOpen)
 			{
 				windowRect = GUI.Window(0, windowRect, new GUI.WindowFunction(this.overflowWindow), string.Empty, GUI.skin.customStyles[38]);
 			}

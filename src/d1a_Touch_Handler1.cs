@@ -39,7 +39,6 @@ public class d1a_Touch_Handler1 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Every frame resets these to -1 and empty, so readers get these values whenever finger 0
 		// is not down.
 		touch_Count1 = -1;
@@ -63,7 +62,7 @@ public class d1a_Touch_Handler1 : MonoBehaviour
 						Ray ray = Camera.main.ScreenPointToRay(touches[i].position);
 						// The ray reaches 25000 units; on a miss, hitObject1 keeps the value set
 						// at the top of Update.
-						if (Physics.Raycast(ray, out hit1, 25000f, layerMask1) == flag)
+						if (Physics.Raycast(ray, out hit1, 25000f, layerMask1))
 						{
 							hitObject1 = hit1.collider.gameObject;
 						}

@@ -39,7 +39,6 @@ public class d1a_Touch_Handler2 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Every frame resets these to -1 and empty, so readers get these values whenever finger 1
 		// is not down.
 		touch_Count2 = -1;
@@ -63,7 +62,7 @@ public class d1a_Touch_Handler2 : MonoBehaviour
 						Ray ray = Camera.main.ScreenPointToRay(touches[i].position);
 						// The ray reaches 25000 units; on a miss, hitObject2 keeps the value set
 						// at the top of Update.
-						if (Physics.Raycast(ray, out hit2, 25000f, layerMask2) == flag)
+						if (Physics.Raycast(ray, out hit2, 25000f, layerMask2))
 						{
 							hitObject2 = hit2.collider.gameObject;
 						}

@@ -15,7 +15,6 @@ public class d3a_Change_Texture : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool debug = true;
 		bool down = false;
 		bool up = false;
 		
@@ -89,8 +88,7 @@ public class d3a_Change_Texture : MonoBehaviour
 			
 		}
 		
-		// debug is always true here, so this is the same as up == true.
-		if (down == false && up == debug && gameObject.renderer.material.mainTexture == d3_AssignMaterials.bttnMatArray[ int.Parse("" + gameObject.name)-1])
+		if (down == false && up == true && gameObject.renderer.material.mainTexture == d3_AssignMaterials.bttnMatArray[ int.Parse("" + gameObject.name)-1])
 		{ // If person 2 Downs later images then update
 			gameObject.renderer.material.mainTexture = (Texture) d3_AssignMaterials.resultsArray[UnityEngine.Random.Range(0, d3_AssignMaterials.resultsArray.length)];
 			d3_AssignMaterials.lastBttnPressed2 = gameObject;
