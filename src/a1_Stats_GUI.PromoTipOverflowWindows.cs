@@ -3,7 +3,7 @@ public partial class a1_Stats_GUI : MonoBehaviour
 {
 
 public virtual void  promoWindow ( int windowID  )  {
-GUILayout.Space(((float)12));
+GUILayout.Space(12);
 GUILayout.Label(string.Empty, GUI.skin.customStyles[10], new GUILayoutOption[]{GUILayout.MaxWidth((Screen.width) * (header2Width)), GUILayout.MaxHeight(greyLineHeightPix)});
 GUILayout.Label(lang.getText("achPromoWindow2"), GUI.skin.customStyles[43], new GUILayoutOption[]{GUILayout.MaxWidth(((((Screen.width) * (header2Width)) * (bttn1Width)) + ((((Screen.width) * (header2Width)) * (bttn2Width))))), GUILayout.MaxHeight(((((Screen.height) * (bttnHeight))) * (0.500000f)))});
 // The code shown to the player is the first six digit characters found in the device identifier,

@@ -122,7 +122,7 @@ public class d0_Game_Engine_3P : MonoBehaviour
 		this.scrollViewVector = Vector2.zero;
 		this.CONSUMER_KEY = "YOUR_TWITTER_CONSUMER_KEY";
 		this.CONSUMER_SECRET = "YOUR_TWITTER_CONSUMER_SECRET";
-		this.inertiaDuration = (float)2;
+		this.inertiaDuration = 2;
 		this.PLAYER_PREFS_TWITTER_USER_ID = "TwitterUserID";
 		this.PLAYER_PREFS_TWITTER_USER_SCREEN_NAME = "TwitterUserScreenName";
 		this.PLAYER_PREFS_TWITTER_USER_TOKEN = "TwitterUserToken";
@@ -212,12 +212,12 @@ public class d0_Game_Engine_3P : MonoBehaviour
 		}
 		else
 		{
-			this.temptableRows1 = (float)5;
-			this.temptableRows2 = (float)5;
-			this.temptableRows3 = (float)5;
-			this.temptableColumns1 = (float)5;
-			this.temptableColumns2 = (float)5;
-			this.temptableColumns3 = (float)5;
+			this.temptableRows1 = 5;
+			this.temptableRows2 = 5;
+			this.temptableRows3 = 5;
+			this.temptableColumns1 = 5;
+			this.temptableColumns2 = 5;
+			this.temptableColumns3 = 5;
 		}
 		this.table = new tableSetup();
 		this.table.createStartCamera();
@@ -394,7 +394,7 @@ public class d0_Game_Engine_3P : MonoBehaviour
 			d0a_Event_Handler_P2.eventHandler2 = "exit";
 			d0a_Event_Handler_P3.eventHandler3 = "exit";
 			c0_Pre_Game_Details_GUI.gameState = "exit";
-			Time.timeScale = (float)1;
+			Time.timeScale = 1;
 			AdvertisementHandler.ShowAds();
 			this.bttnNoise2();
 			Application.LoadLevel(0);
@@ -403,10 +403,10 @@ public class d0_Game_Engine_3P : MonoBehaviour
 		{
 			c0_Pre_Game_Details_GUI.gameState = "inGame";
 		}
-		if (d0_Game_Engine_3P.gameLength <= this.staticGameLength - c0_Pre_Game_Details_GUI.CDTime && GameObject.Find("Start Audio") == (UnityEngine.Object)null)
+		if (d0_Game_Engine_3P.gameLength <= this.staticGameLength - c0_Pre_Game_Details_GUI.CDTime && GameObject.Find("Start Audio") == null)
 		{
 			GameObject startAudio2 = new GameObject("Start Audio");
-			startAudio2.transform.position = new Vector3((float)0, (float)10000, (float)0);
+			startAudio2.transform.position = new Vector3(0, 10000, 0);
 			AudioSource startAudioSource2 = (AudioSource)startAudio2.AddComponent(typeof(AudioSource));
 			startAudioSource2.clip = this.startAudioClip2;
 			startAudioSource2.volume = 0.5f;
@@ -487,10 +487,10 @@ public class d0_Game_Engine_3P : MonoBehaviour
 			if (c0_Pre_Game_Details_GUI.nightTimeOffOn == 1)
 			{
 				GameObject lightOffAudio = new GameObject("Light Off Audio");
-				lightOffAudio.transform.position = new Vector3((float)0, (float)10000, (float)0);
+				lightOffAudio.transform.position = new Vector3(0, 10000, 0);
 				AudioSource lightOffAudioSource = (AudioSource)lightOffAudio.AddComponent(typeof(AudioSource));
 				lightOffAudioSource.clip = this.lightOffAudioClip;
-				lightOffAudioSource.volume = (float)1;
+				lightOffAudioSource.volume = 1;
 				lightOffAudioSource.loop = false;
 				lightOffAudioSource.Play();
 				UnityEngine.Object.Destroy(lightOffAudio, this.lightOffAudioClip.length);
@@ -512,27 +512,27 @@ public class d0_Game_Engine_3P : MonoBehaviour
 			}
 			d0_Game_Engine_3P.gameEvent++;
 		}
-		if (!(d0_Game_Engine_3P.gameLength > this.endAudioClip1.length) && GameObject.Find("End Audio") == (UnityEngine.Object)null)
+		if (!(d0_Game_Engine_3P.gameLength > this.endAudioClip1.length) && GameObject.Find("End Audio") == null)
 		{
 			GameObject endAudio = new GameObject("End Audio");
-			endAudio.transform.position = new Vector3((float)0, (float)10000, (float)0);
+			endAudio.transform.position = new Vector3(0, 10000, 0);
 			AudioSource endAudioSource = (AudioSource)endAudio.AddComponent(typeof(AudioSource));
 			endAudioSource.clip = this.endAudioClip1;
-			endAudioSource.volume = (float)1;
+			endAudioSource.volume = 1;
 			endAudioSource.loop = false;
 			endAudioSource.Play();
 		}
-		if (d0_Game_Engine_3P.gameLength <= (float)0 && d0_Game_Engine_3P.gameEvent == 8)
+		if (d0_Game_Engine_3P.gameLength <= 0 && d0_Game_Engine_3P.gameEvent == 8)
 		{
 			c0_Pre_Game_Details_GUI.gameState = "Game Ended";
 			Camera.main.gameObject.AddComponent("d1b_MoveCamera_End");
 			if (c0_Pre_Game_Details_GUI.nightTimeOffOn == 1)
 			{
 				GameObject lightOnAudio = new GameObject("Light On Audio");
-				lightOnAudio.transform.position = new Vector3((float)0, (float)10000, (float)0);
+				lightOnAudio.transform.position = new Vector3(0, 10000, 0);
 				AudioSource lightOnAudioSource = (AudioSource)lightOnAudio.AddComponent(typeof(AudioSource));
 				lightOnAudioSource.clip = this.lightOnAudioClip;
-				lightOnAudioSource.volume = (float)1;
+				lightOnAudioSource.volume = 1;
 				lightOnAudioSource.loop = false;
 				lightOnAudioSource.Play();
 				UnityEngine.Object.Destroy(lightOnAudio, this.lightOnAudioClip.length);
@@ -586,7 +586,7 @@ public class d0_Game_Engine_3P : MonoBehaviour
 			}
 			else
 			{
-				this.thisGameAchPoints = (float)0;
+				this.thisGameAchPoints = 0;
 			}
 			this.ach.setAddAchPoints(this.thisGameAchPoints);
 			AdvertisementHandler.ShowAds();
@@ -600,7 +600,7 @@ public class d0_Game_Engine_3P : MonoBehaviour
 			}
 			else if (iphone_Touch_Game_End.phase == TouchPhase.Ended)
 			{
-				if (Mathf.Abs(iphone_Touch_Game_End.deltaPosition.y) >= (float)10)
+				if (Mathf.Abs(iphone_Touch_Game_End.deltaPosition.y) >= 10)
 				{
 					this.scrollVelocity = iphone_Touch_Game_End.deltaPosition.y / iphone_Touch_Game_End.deltaTime;
 				}
@@ -610,7 +610,7 @@ public class d0_Game_Engine_3P : MonoBehaviour
 		else if (this.scrollVelocity != 0f)
 		{
 			float t = (Time.time - this.timeTouchPhaseEnded) / this.inertiaDuration;
-			float frameVelocity = Mathf.Lerp(this.scrollVelocity, (float)0, t);
+			float frameVelocity = Mathf.Lerp(this.scrollVelocity, 0, t);
 			this.scrollViewVector.y = this.scrollViewVector.y + frameVelocity * Time.deltaTime;
 			if (t >= this.inertiaDuration)
 			{
@@ -1114,18 +1114,18 @@ public class d0_Game_Engine_3P : MonoBehaviour
 		d0a_Event_Handler_P2.eventHandler2 = "exit";
 		d0a_Event_Handler_P3.eventHandler3 = "exit";
 		c0_Pre_Game_Details_GUI.gameState = "exit";
-		Time.timeScale = (float)1;
+		Time.timeScale = 1;
 	}
 
 	public virtual void bttnNoise()
 	{
-		if (GameObject.Find("Button Sound") == (UnityEngine.Object)null)
+		if (GameObject.Find("Button Sound") == null)
 		{
 			GameObject buttonSoundObject = new GameObject("Button Sound");
-			buttonSoundObject.transform.position = new Vector3((float)0, (float)10000, (float)0);
+			buttonSoundObject.transform.position = new Vector3(0, 10000, 0);
 			AudioSource buttSource = (AudioSource)buttonSoundObject.AddComponent(typeof(AudioSource));
 			buttSource.clip = (AudioClip)Resources.Load("menu_music/mm2", typeof(AudioClip));
-			buttSource.volume = (float)1;
+			buttSource.volume = 1;
 			buttSource.loop = false;
 			buttSource.Play();
 			UnityEngine.Object.Destroy(buttonSoundObject, buttSource.clip.length);
@@ -1135,10 +1135,10 @@ public class d0_Game_Engine_3P : MonoBehaviour
 
 	public virtual void bttnNoise2()
 	{
-		if (GameObject.Find("Button Sound2") == (UnityEngine.Object)null)
+		if (GameObject.Find("Button Sound2") == null)
 		{
 			GameObject buttonSoundObject2 = new GameObject("Button Sound2");
-			buttonSoundObject2.transform.position = new Vector3((float)0, (float)10000, (float)0);
+			buttonSoundObject2.transform.position = new Vector3(0, 10000, 0);
 			AudioSource buttSource2 = (AudioSource)buttonSoundObject2.AddComponent(typeof(AudioSource));
 			buttSource2.clip = (AudioClip)Resources.Load("menu_music/mm3", typeof(AudioClip));
 			buttSource2.volume = 0.3f;

@@ -15,9 +15,9 @@ public class d0a_Event_Handler_P4 : UnityEngine.MonoBehaviour {
 		// While any of the four players is paused, this button's collider is off, so touches
 		// cannot reach it.
 		if (d3f_pause_bttn_P1.pauseBttnStateP1 != 0 || d3f_pause_bttn_P2.pauseBttnStateP2 != 0 || d3f_pause_bttn_P3.pauseBttnStateP3 != 0 || d3f_pause_bttn_P4.pauseBttnStateP4 != 0) {
-			((UnityEngine.Component)this).gameObject.collider.enabled = false;
+			gameObject.collider.enabled = false;
 		} else {
-			((UnityEngine.Component)this).gameObject.collider.enabled = true;
+			gameObject.collider.enabled = true;
 		}
 		// Each frame the timer is at or below zero, unpaused and in game, 5 points are lost. The
 		// loss depends on frame rate, not on seconds.
@@ -25,7 +25,7 @@ public class d0a_Event_Handler_P4 : UnityEngine.MonoBehaviour {
 			d2a_Score_Counter_P4.scoreP4Value += (0 - 5);
 		}
 		if (eventHandler4 == "Begin" && c0_Pre_Game_Details_GUI.gameState == "inGame") {
-			if (d1a_Touch_Handler1.hitObject1 == ((UnityEngine.Component)this).gameObject || d1a_Touch_Handler2.hitObject2 == ((UnityEngine.Component)this).gameObject) {
+			if (d1a_Touch_Handler1.hitObject1 == gameObject || d1a_Touch_Handler2.hitObject2 == gameObject) {
 				eventHandler4 = "playerBttnPressed";
 				// Only one success sound per player at a time. A press while "Pos Sound4" still
 				// exists plays nothing.

@@ -17,7 +17,7 @@ public class d1c_Rotate_Spotlights : UnityEngine.MonoBehaviour {
 	}
 	
 	public virtual void Update() {
-		((UnityEngine.Component)this).gameObject.transform.Rotate(UnityEngine.Vector3.right * UnityEngine.Time.deltaTime * rotSpeed);
+		gameObject.transform.Rotate(UnityEngine.Vector3.right * UnityEngine.Time.deltaTime * rotSpeed);
 	}
 	public virtual void Main() {
 	}
