@@ -83,18 +83,11 @@ public class d0a_Event_Handler_P2 : UnityEngine.MonoBehaviour {
 				// Touched object names that parse as integers from 1 upward index
 				// bttnMatArray, which is 1-based here. A match with the shown texture, from either
 				// touch handler, ends the round.
-				if (IsSearchMatch(d1a_Touch_Handler1.hitObject1) || IsSearchMatch(d1a_Touch_Handler2.hitObject2)) {
+				if (d3_AssignMaterials.IsSearchMatch(d1a_Touch_Handler1.hitObject1, currentSearchBttn2) || d3_AssignMaterials.IsSearchMatch(d1a_Touch_Handler2.hitObject2, currentSearchBttn2)) {
 					eventHandler2 = "Begin";
 				}
 			}
 		}
-	}
-	private static bool IsSearchMatch(UnityEngine.GameObject hit) {
-		int index;
-		if (hit == null || !int.TryParse(hit.name, out index)) {
-			return false;
-		}
-		return Boo.Lang.Runtime.RuntimeServices.EqualityOperator(d3_AssignMaterials.bttnMatArray[index - 1], currentSearchBttn2);
 	}
 	public virtual void Main() {
 	}

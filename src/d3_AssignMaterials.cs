@@ -25,6 +25,20 @@ public class d3_AssignMaterials : MonoBehaviour
     [System.NonSerialized] public static UnityScript.Lang.Array negSoundsArray = new UnityScript.Lang.Array();
 
     /// <summary>
+    /// True when hit is a board tile (named by its 1-based index into bttnMatArray) whose button
+    /// picture is searchBttn. Other objects, or none, are no match.
+    /// </summary>
+    public static bool IsSearchMatch(GameObject hit, Texture searchBttn)
+    {
+        int index;
+        if (hit == null || !int.TryParse(hit.name, out index))
+        {
+            return false;
+        }
+        return Boo.Lang.Runtime.RuntimeServices.EqualityOperator(bttnMatArray[index - 1], searchBttn);
+    }
+
+    /// <summary>
     /// Main is empty.
     /// </summary>
     public virtual void Main()
