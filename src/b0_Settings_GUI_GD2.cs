@@ -269,8 +269,8 @@ public class b0_Settings_GUI_GD2:MonoBehaviour {
 		// topInsetPix makes the window overlap the bottom edge of the action bar.
 		Rect windowRect = new Rect(Screen.width*overflowWindowStart, Screen.height*actionBarHeight - topInsetPix, Screen.width*overflowWindowWidth, 2*(greyLineHeightPix-1)+Screen.height*actionBarHeight*actionIconHeight*3);
 		
-		// The window is drawn only while keepOverflowWindowOpen is set. The returned rect is kept only for this frame, because it is rebuilt above every
-		// call.
+		// The window is drawn only while keepOverflowWindowOpen is set. The returned rect is kept only
+		// for this frame, because it is rebuilt above every call.
 		if (keepOverflowWindowOpen) windowRect = GUI.Window(0, windowRect, overflowWindow, "", GUI.skin.customStyles[38]);
 		
 		GUILayout.EndArea();
