@@ -64,28 +64,33 @@ public class d3f_Find_Bttn_P1 : MonoBehaviour
             GameObject pick = null;
             // Buttons are named "1", "2", and so on. The first whose texture equals
             // currentSearchBttn1 is the target.
-            while (!choose)
+            // Only the board's NumRows * NumColumns names are tried (none while it blows up); when no
+            // tile shows that texture (no search picture yet), nothing is marked.
+            while (!choose && j < c0_Pre_Game_Details_GUI.NumRows * c0_Pre_Game_Details_GUI.NumColumns)
             {
                 j++;
                 pick = GameObject.Find(string.Empty + j);
-                if (d0a_Event_Handler_P1.currentSearchBttn1 == pick.renderer.material.mainTexture)
+                if (pick != null && d0a_Event_Handler_P1.currentSearchBttn1 == pick.renderer.material.mainTexture)
                 {
                     choose = true;
                 }
             }
-            ParticleEmitter explosionEmitter = null;
-            explosionEmitter = (ParticleEmitter) Resources.Load(c0_Pre_Game_Details_GUI.tempthemeSelection + "/Particles/PE7", typeof(ParticleEmitter));
-            explosionEmitter.minSize = pick.transform.localScale.x * 0.65f;
-            explosionEmitter.maxSize = pick.transform.localScale.x * 0.65f;
-            Instantiate(explosionEmitter, pick.transform.position, pick.transform.rotation);
-            GameObject sonarTwo = new GameObject("Sonar2");
-     	    sonarTwo.transform.position = new Vector3(0, 10000, 0);
-    		AudioSource audioSourceS2 = (AudioSource) sonarTwo.AddComponent(typeof(AudioSource));
-    		audioSourceS2.clip = sonar2AudioClip;
-   		    audioSourceS2.volume = 0.5F;
-   		    audioSourceS2.loop = false;
-    	    audioSourceS2.Play();
-    	    Destroy(sonarTwo, sonar2AudioClip.length);
+            if (choose)
+            {
+                ParticleEmitter explosionEmitter = null;
+                explosionEmitter = (ParticleEmitter) Resources.Load(c0_Pre_Game_Details_GUI.tempthemeSelection + "/Particles/PE7", typeof(ParticleEmitter));
+                explosionEmitter.minSize = pick.transform.localScale.x * 0.65f;
+                explosionEmitter.maxSize = pick.transform.localScale.x * 0.65f;
+                Instantiate(explosionEmitter, pick.transform.position, pick.transform.rotation);
+                GameObject sonarTwo = new GameObject("Sonar2");
+         	    sonarTwo.transform.position = new Vector3(0, 10000, 0);
+        		AudioSource audioSourceS2 = (AudioSource) sonarTwo.AddComponent(typeof(AudioSource));
+        		audioSourceS2.clip = sonar2AudioClip;
+       		    audioSourceS2.volume = 0.5F;
+       		    audioSourceS2.loop = false;
+        	    audioSourceS2.Play();
+        	    Destroy(sonarTwo, sonar2AudioClip.length);
+            }
             FindBttnState = 0;
         }
 		demo=0;

@@ -47,50 +47,54 @@ public class d3f_Sab_Bttn_P1 : UnityEngine.MonoBehaviour
 			// Random.Range with int bounds excludes the max, so any list index can be picked. An
 			// empty list would give no valid index.
 			int tempttt = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(lookupbList[UnityEngine.Random.Range(0,lookupbList.length)]);
-			// Scene objects named "1", "2", ... are checked in order until one shows the victim's
-			// current search texture. The loop stops only on a match.
-			if (tempttt == 2) while (!lookup) {
+			// Tiles "1" to NumRows * NumColumns are checked in order for the one showing the victim's
+			// search texture; while a board blows up both are 0 and none is checked.
+			if (tempttt == 2) while (!lookup && lookupLoop < c0_Pre_Game_Details_GUI.NumRows * c0_Pre_Game_Details_GUI.NumColumns) {
 				lookupLoop = lookupLoop + 1;
 				this.nextlookupObject = UnityEngine.GameObject.Find("" + lookupLoop);
-				if (d0a_Event_Handler_P2.currentSearchBttn2 == this.nextlookupObject.renderer.material.mainTexture) lookup = true;
+				if (this.nextlookupObject != null && d0a_Event_Handler_P2.currentSearchBttn2 == this.nextlookupObject.renderer.material.mainTexture) lookup = true;
 			}
-			if (tempttt == 3) while (!lookup) {
+			if (tempttt == 3) while (!lookup && lookupLoop < c0_Pre_Game_Details_GUI.NumRows * c0_Pre_Game_Details_GUI.NumColumns) {
 				lookupLoop = lookupLoop + 1;
 				this.nextlookupObject = UnityEngine.GameObject.Find("" + lookupLoop);
-				if (d0a_Event_Handler_P3.currentSearchBttn3 == this.nextlookupObject.renderer.material.mainTexture) lookup = true;
+				if (this.nextlookupObject != null && d0a_Event_Handler_P3.currentSearchBttn3 == this.nextlookupObject.renderer.material.mainTexture) lookup = true;
 			}
-			if (tempttt == 4) while (!lookup) {
+			if (tempttt == 4) while (!lookup && lookupLoop < c0_Pre_Game_Details_GUI.NumRows * c0_Pre_Game_Details_GUI.NumColumns) {
 				lookupLoop = lookupLoop + 1;
 				this.nextlookupObject = UnityEngine.GameObject.Find("" + lookupLoop);
-				if (d0a_Event_Handler_P4.currentSearchBttn4 == this.nextlookupObject.renderer.material.mainTexture) lookup = true;
+				if (this.nextlookupObject != null && d0a_Event_Handler_P4.currentSearchBttn4 == this.nextlookupObject.renderer.material.mainTexture) lookup = true;
 			}
-			int lastTransp = 0;
-			// An alpha of 0 plus a disabled collider hides the target and makes it untouchable.
-			UnityEngine.Color lastTranspObj = this.nextlookupObject.renderer.material.color;
-			float temp00001;
-			lastTranspObj.a = temp00001 = lastTransp;
-			UnityEngine.Color temp00002;
-			this.nextlookupObject.renderer.material.color = temp00002 = lastTranspObj;
-			this.nextlookupObject.collider.enabled = false;
-			UnityEngine.ParticleEmitter particleSystem240 = null;
-			particleSystem240 = ((UnityEngine.ParticleEmitter)(UnityEngine.Resources.Load(c0_Pre_Game_Details_GUI.tempthemeSelection + "/Particles/PE9", typeof(UnityEngine.ParticleEmitter))));
-			// Particle size follows the target's x scale. For example, a scale of 2 gives a size
-			// of 1.3.
-			particleSystem240.minSize = (this.nextlookupObject.transform.localScale.x * 0.65F);
-			particleSystem240.maxSize = (this.nextlookupObject.transform.localScale.x * 0.65F);
-			UnityEngine.Object.Instantiate(particleSystem240, this.nextlookupObject.transform.position, this.nextlookupObject.transform.rotation);
-			UnityEngine.GameObject go240 = new UnityEngine.GameObject("Sab1");
-			// This temporary audio object sits far from the scene and is destroyed once the clip
-			// has played.
-			go240.transform.position = new UnityEngine.Vector3(0, 10000, 0);
-			UnityEngine.AudioSource audSource240 = ((UnityEngine.AudioSource)(go240.AddComponent(typeof(UnityEngine.AudioSource))));
-			audSource240.clip = this.sab1AudioClip;
-			audSource240.volume = 0.6F;
-			audSource240.loop = false;
-			audSource240.Play();
-			UnityEngine.Object.Destroy(go240, this.sab1AudioClip.length);
-			float timerReduceP1 = (d3b_Time_Counter_P1.timeP1ValueCalc / 2);
-			d2a_Score_Counter_P1.scoreP1Value -= 5000;
+			// With no match (the victim has no search picture yet) nothing is hidden and the button
+			// is idle again; the unit stays spent.
+			if (lookup) {
+				int lastTransp = 0;
+				// An alpha of 0 plus a disabled collider hides the target and makes it untouchable.
+				UnityEngine.Color lastTranspObj = this.nextlookupObject.renderer.material.color;
+				float temp00001;
+				lastTranspObj.a = temp00001 = lastTransp;
+				UnityEngine.Color temp00002;
+				this.nextlookupObject.renderer.material.color = temp00002 = lastTranspObj;
+				this.nextlookupObject.collider.enabled = false;
+				UnityEngine.ParticleEmitter particleSystem240 = null;
+				particleSystem240 = ((UnityEngine.ParticleEmitter)(UnityEngine.Resources.Load(c0_Pre_Game_Details_GUI.tempthemeSelection + "/Particles/PE9", typeof(UnityEngine.ParticleEmitter))));
+				// Particle size follows the target's x scale. For example, a scale of 2 gives a size
+				// of 1.3.
+				particleSystem240.minSize = (this.nextlookupObject.transform.localScale.x * 0.65F);
+				particleSystem240.maxSize = (this.nextlookupObject.transform.localScale.x * 0.65F);
+				UnityEngine.Object.Instantiate(particleSystem240, this.nextlookupObject.transform.position, this.nextlookupObject.transform.rotation);
+				UnityEngine.GameObject go240 = new UnityEngine.GameObject("Sab1");
+				// This temporary audio object sits far from the scene and is destroyed once the clip
+				// has played.
+				go240.transform.position = new UnityEngine.Vector3(0, 10000, 0);
+				UnityEngine.AudioSource audSource240 = ((UnityEngine.AudioSource)(go240.AddComponent(typeof(UnityEngine.AudioSource))));
+				audSource240.clip = this.sab1AudioClip;
+				audSource240.volume = 0.6F;
+				audSource240.loop = false;
+				audSource240.Play();
+				UnityEngine.Object.Destroy(go240, this.sab1AudioClip.length);
+				float timerReduceP1 = (d3b_Time_Counter_P1.timeP1ValueCalc / 2);
+				d2a_Score_Counter_P1.scoreP1Value -= 5000;
+			} else d3f_Sab_Bttn_P1.FindBttnState = 0;
 		}
 		// The target is hidden again every frame while the five seconds run. When they end, states
 		// 2 and 3 below also complete in that same frame.

@@ -41,49 +41,53 @@ public class d3f_Sab_Bttn_P2 : UnityEngine.MonoBehaviour
 				}
 			}
 			int tempttt = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(lookupbList[UnityEngine.Random.Range(0,lookupbList.length)]);
-			// This scans objects named "1", "2", ... for the one showing the victim's search
-			// texture. It stops only on a match.
-			if (tempttt == 1) while (!lookup) {
+			// Tiles "1" to NumRows * NumColumns are checked in order for the one showing the victim's
+			// search texture; while a board blows up both are 0 and none is checked.
+			if (tempttt == 1) while (!lookup && lookupLoop < c0_Pre_Game_Details_GUI.NumRows * c0_Pre_Game_Details_GUI.NumColumns) {
 				lookupLoop = lookupLoop + 1;
 				this.nextlookupObject = UnityEngine.GameObject.Find("" + lookupLoop);
-				if (d0a_Event_Handler_P1.currentSearchBttn1 == this.nextlookupObject.renderer.material.mainTexture) lookup = true;
+				if (this.nextlookupObject != null && d0a_Event_Handler_P1.currentSearchBttn1 == this.nextlookupObject.renderer.material.mainTexture) lookup = true;
 			}
-			if (tempttt == 3) while (!lookup) {
+			if (tempttt == 3) while (!lookup && lookupLoop < c0_Pre_Game_Details_GUI.NumRows * c0_Pre_Game_Details_GUI.NumColumns) {
 				lookupLoop = lookupLoop + 1;
 				this.nextlookupObject = UnityEngine.GameObject.Find("" + lookupLoop);
-				if (d0a_Event_Handler_P3.currentSearchBttn3 == this.nextlookupObject.renderer.material.mainTexture) lookup = true;
+				if (this.nextlookupObject != null && d0a_Event_Handler_P3.currentSearchBttn3 == this.nextlookupObject.renderer.material.mainTexture) lookup = true;
 			}
-			if (tempttt == 4) while (!lookup) {
+			if (tempttt == 4) while (!lookup && lookupLoop < c0_Pre_Game_Details_GUI.NumRows * c0_Pre_Game_Details_GUI.NumColumns) {
 				lookupLoop = lookupLoop + 1;
 				this.nextlookupObject = UnityEngine.GameObject.Find("" + lookupLoop);
-				if (d0a_Event_Handler_P4.currentSearchBttn4 == this.nextlookupObject.renderer.material.mainTexture) lookup = true;
+				if (this.nextlookupObject != null && d0a_Event_Handler_P4.currentSearchBttn4 == this.nextlookupObject.renderer.material.mainTexture) lookup = true;
 			}
-			int lastTransp = 0;
-			// An alpha of 0 plus a disabled collider hides the target from view and from touch.
-			UnityEngine.Color lastTranspObj = this.nextlookupObject.renderer.material.color;
-			float temp00001;
-			lastTranspObj.a = temp00001 = lastTransp;
-			UnityEngine.Color temp00002;
-			this.nextlookupObject.renderer.material.color = temp00002 = lastTranspObj;
-			this.nextlookupObject.collider.enabled = false;
-			UnityEngine.ParticleEmitter particleSystem242 = null;
-			particleSystem242 = ((UnityEngine.ParticleEmitter)(UnityEngine.Resources.Load(c0_Pre_Game_Details_GUI.tempthemeSelection + "/Particles/PE9", typeof(UnityEngine.ParticleEmitter))));
-			// Particle size is 0.65 times the target's x scale. For example, a scale of 2 gives
-			// 1.3.
-			particleSystem242.minSize = (this.nextlookupObject.transform.localScale.x * 0.65F);
-			particleSystem242.maxSize = (this.nextlookupObject.transform.localScale.x * 0.65F);
-			UnityEngine.Object.Instantiate(particleSystem242, this.nextlookupObject.transform.position, this.nextlookupObject.transform.rotation);
-			UnityEngine.GameObject go242 = new UnityEngine.GameObject("Sab1");
-			// The audio carrier is placed far away and destroyed after the clip's length.
-			go242.transform.position = new UnityEngine.Vector3(0, 10000, 0);
-			UnityEngine.AudioSource audSource242 = ((UnityEngine.AudioSource)(go242.AddComponent(typeof(UnityEngine.AudioSource))));
-			audSource242.clip = this.sab1AudioClip;
-			audSource242.volume = 0.6F;
-			audSource242.loop = false;
-			audSource242.Play();
-			UnityEngine.Object.Destroy(go242, this.sab1AudioClip.length);
-			float timerReduceP2 = (d3b_Time_Counter_P2.timeP2ValueCalc / 2);
-			d2a_Score_Counter_P2.scoreP2Value -= 5000;
+			// With no match (the victim has no search picture yet) nothing is hidden and the button
+			// is idle again; the unit stays spent.
+			if (lookup) {
+				int lastTransp = 0;
+				// An alpha of 0 plus a disabled collider hides the target from view and from touch.
+				UnityEngine.Color lastTranspObj = this.nextlookupObject.renderer.material.color;
+				float temp00001;
+				lastTranspObj.a = temp00001 = lastTransp;
+				UnityEngine.Color temp00002;
+				this.nextlookupObject.renderer.material.color = temp00002 = lastTranspObj;
+				this.nextlookupObject.collider.enabled = false;
+				UnityEngine.ParticleEmitter particleSystem242 = null;
+				particleSystem242 = ((UnityEngine.ParticleEmitter)(UnityEngine.Resources.Load(c0_Pre_Game_Details_GUI.tempthemeSelection + "/Particles/PE9", typeof(UnityEngine.ParticleEmitter))));
+				// Particle size is 0.65 times the target's x scale. For example, a scale of 2 gives
+				// 1.3.
+				particleSystem242.minSize = (this.nextlookupObject.transform.localScale.x * 0.65F);
+				particleSystem242.maxSize = (this.nextlookupObject.transform.localScale.x * 0.65F);
+				UnityEngine.Object.Instantiate(particleSystem242, this.nextlookupObject.transform.position, this.nextlookupObject.transform.rotation);
+				UnityEngine.GameObject go242 = new UnityEngine.GameObject("Sab1");
+				// The audio carrier is placed far away and destroyed after the clip's length.
+				go242.transform.position = new UnityEngine.Vector3(0, 10000, 0);
+				UnityEngine.AudioSource audSource242 = ((UnityEngine.AudioSource)(go242.AddComponent(typeof(UnityEngine.AudioSource))));
+				audSource242.clip = this.sab1AudioClip;
+				audSource242.volume = 0.6F;
+				audSource242.loop = false;
+				audSource242.Play();
+				UnityEngine.Object.Destroy(go242, this.sab1AudioClip.length);
+				float timerReduceP2 = (d3b_Time_Counter_P2.timeP2ValueCalc / 2);
+				d2a_Score_Counter_P2.scoreP2Value -= 5000;
+			} else d3f_Sab_Bttn_P2.FindBttnState = 0;
 		}
 		// Keeps the target hidden every frame. Once five seconds have passed, states 2 and 3 also
 		// run in the same frame.

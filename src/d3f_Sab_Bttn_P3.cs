@@ -39,49 +39,53 @@ public class d3f_Sab_Bttn_P3 : UnityEngine.MonoBehaviour
 				}
 			}
 			int tempttt = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(lookupbList[UnityEngine.Random.Range(0,lookupbList.length)]);
-			// This walks objects named "1", "2", ... until the victim's search texture is found.
-			// There is no other exit.
-			if (tempttt == 1) while (!lookup) {
+			// Tiles "1" to NumRows * NumColumns are checked in order for the one showing the victim's
+			// search texture; while a board blows up both are 0 and none is checked.
+			if (tempttt == 1) while (!lookup && lookupLoop < c0_Pre_Game_Details_GUI.NumRows * c0_Pre_Game_Details_GUI.NumColumns) {
 				lookupLoop = lookupLoop + 1;
 				this.nextlookupObject = UnityEngine.GameObject.Find("" + lookupLoop);
-				if (d0a_Event_Handler_P1.currentSearchBttn1 == this.nextlookupObject.renderer.material.mainTexture) lookup = true;
+				if (this.nextlookupObject != null && d0a_Event_Handler_P1.currentSearchBttn1 == this.nextlookupObject.renderer.material.mainTexture) lookup = true;
 			}
-			if (tempttt == 2) while (!lookup) {
+			if (tempttt == 2) while (!lookup && lookupLoop < c0_Pre_Game_Details_GUI.NumRows * c0_Pre_Game_Details_GUI.NumColumns) {
 				lookupLoop = lookupLoop + 1;
 				this.nextlookupObject = UnityEngine.GameObject.Find("" + lookupLoop);
-				if (d0a_Event_Handler_P2.currentSearchBttn2 == this.nextlookupObject.renderer.material.mainTexture) lookup = true;
+				if (this.nextlookupObject != null && d0a_Event_Handler_P2.currentSearchBttn2 == this.nextlookupObject.renderer.material.mainTexture) lookup = true;
 			}
-			if (tempttt == 4) while (!lookup) {
+			if (tempttt == 4) while (!lookup && lookupLoop < c0_Pre_Game_Details_GUI.NumRows * c0_Pre_Game_Details_GUI.NumColumns) {
 				lookupLoop = lookupLoop + 1;
 				this.nextlookupObject = UnityEngine.GameObject.Find("" + lookupLoop);
-				if (d0a_Event_Handler_P4.currentSearchBttn4 == this.nextlookupObject.renderer.material.mainTexture) lookup = true;
+				if (this.nextlookupObject != null && d0a_Event_Handler_P4.currentSearchBttn4 == this.nextlookupObject.renderer.material.mainTexture) lookup = true;
 			}
-			int lastTransp = 0;
-			// Zero alpha and no collider make the target invisible and untouchable.
-			UnityEngine.Color lastTranspObj = this.nextlookupObject.renderer.material.color;
-			float temp00001;
-			lastTranspObj.a = temp00001 = lastTransp;
-			UnityEngine.Color temp00002;
-			this.nextlookupObject.renderer.material.color = temp00002 = lastTranspObj;
-			this.nextlookupObject.collider.enabled = false;
-			UnityEngine.ParticleEmitter particleSystem244 = null;
-			particleSystem244 = ((UnityEngine.ParticleEmitter)(UnityEngine.Resources.Load(c0_Pre_Game_Details_GUI.tempthemeSelection + "/Particles/PE9", typeof(UnityEngine.ParticleEmitter))));
-			// Effect size is 0.65 times the target's x scale. For example, a scale of 1 gives
-			// 0.65.
-			particleSystem244.minSize = (this.nextlookupObject.transform.localScale.x * 0.65F);
-			particleSystem244.maxSize = (this.nextlookupObject.transform.localScale.x * 0.65F);
-			UnityEngine.Object.Instantiate(particleSystem244, this.nextlookupObject.transform.position, this.nextlookupObject.transform.rotation);
-			UnityEngine.GameObject go244 = new UnityEngine.GameObject("Sab1");
-			// The sound object is placed away from the scene and removed after the clip ends.
-			go244.transform.position = new UnityEngine.Vector3(0, 10000, 0);
-			UnityEngine.AudioSource audSource244 = ((UnityEngine.AudioSource)(go244.AddComponent(typeof(UnityEngine.AudioSource))));
-			audSource244.clip = this.sab1AudioClip;
-			audSource244.volume = 0.6F;
-			audSource244.loop = false;
-			audSource244.Play();
-			UnityEngine.Object.Destroy(go244, this.sab1AudioClip.length);
-			float timerReduceP3 = (d3b_Time_Counter_P3.timeP3ValueCalc / 2);
-			d2a_Score_Counter_P3.scoreP3Value -= 5000;
+			// With no match (the victim has no search picture yet) nothing is hidden and the button
+			// is idle again; the unit stays spent.
+			if (lookup) {
+				int lastTransp = 0;
+				// Zero alpha and no collider make the target invisible and untouchable.
+				UnityEngine.Color lastTranspObj = this.nextlookupObject.renderer.material.color;
+				float temp00001;
+				lastTranspObj.a = temp00001 = lastTransp;
+				UnityEngine.Color temp00002;
+				this.nextlookupObject.renderer.material.color = temp00002 = lastTranspObj;
+				this.nextlookupObject.collider.enabled = false;
+				UnityEngine.ParticleEmitter particleSystem244 = null;
+				particleSystem244 = ((UnityEngine.ParticleEmitter)(UnityEngine.Resources.Load(c0_Pre_Game_Details_GUI.tempthemeSelection + "/Particles/PE9", typeof(UnityEngine.ParticleEmitter))));
+				// Effect size is 0.65 times the target's x scale. For example, a scale of 1 gives
+				// 0.65.
+				particleSystem244.minSize = (this.nextlookupObject.transform.localScale.x * 0.65F);
+				particleSystem244.maxSize = (this.nextlookupObject.transform.localScale.x * 0.65F);
+				UnityEngine.Object.Instantiate(particleSystem244, this.nextlookupObject.transform.position, this.nextlookupObject.transform.rotation);
+				UnityEngine.GameObject go244 = new UnityEngine.GameObject("Sab1");
+				// The sound object is placed away from the scene and removed after the clip ends.
+				go244.transform.position = new UnityEngine.Vector3(0, 10000, 0);
+				UnityEngine.AudioSource audSource244 = ((UnityEngine.AudioSource)(go244.AddComponent(typeof(UnityEngine.AudioSource))));
+				audSource244.clip = this.sab1AudioClip;
+				audSource244.volume = 0.6F;
+				audSource244.loop = false;
+				audSource244.Play();
+				UnityEngine.Object.Destroy(go244, this.sab1AudioClip.length);
+				float timerReduceP3 = (d3b_Time_Counter_P3.timeP3ValueCalc / 2);
+				d2a_Score_Counter_P3.scoreP3Value -= 5000;
+			} else d3f_Sab_Bttn_P3.FindBttnState = 0;
 		}
 		// Re-applies hiding each frame. After five seconds, the reveal and the restore follow in
 		// the same frame.

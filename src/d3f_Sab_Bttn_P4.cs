@@ -39,49 +39,53 @@ public class d3f_Sab_Bttn_P4 : UnityEngine.MonoBehaviour
 				}
 			}
 			int tempttt = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(lookupbList[UnityEngine.Random.Range(0,lookupbList.length)]);
-			// This searches objects named "1", "2", ... in order until the victim's current search
-			// texture is found. It stops only on a match.
-			if (tempttt == 1) while (!lookup) {
+			// Tiles "1" to NumRows * NumColumns are checked in order for the one showing the victim's
+			// search texture; while a board blows up both are 0 and none is checked.
+			if (tempttt == 1) while (!lookup && lookupLoop < c0_Pre_Game_Details_GUI.NumRows * c0_Pre_Game_Details_GUI.NumColumns) {
 				lookupLoop = lookupLoop + 1;
 				this.nextlookupObject = UnityEngine.GameObject.Find("" + lookupLoop);
-				if (d0a_Event_Handler_P1.currentSearchBttn1 == this.nextlookupObject.renderer.material.mainTexture) lookup = true;
+				if (this.nextlookupObject != null && d0a_Event_Handler_P1.currentSearchBttn1 == this.nextlookupObject.renderer.material.mainTexture) lookup = true;
 			}
-			if (tempttt == 2) while (!lookup) {
+			if (tempttt == 2) while (!lookup && lookupLoop < c0_Pre_Game_Details_GUI.NumRows * c0_Pre_Game_Details_GUI.NumColumns) {
 				lookupLoop = lookupLoop + 1;
 				this.nextlookupObject = UnityEngine.GameObject.Find("" + lookupLoop);
-				if (d0a_Event_Handler_P2.currentSearchBttn2 == this.nextlookupObject.renderer.material.mainTexture) lookup = true;
+				if (this.nextlookupObject != null && d0a_Event_Handler_P2.currentSearchBttn2 == this.nextlookupObject.renderer.material.mainTexture) lookup = true;
 			}
-			if (tempttt == 3) while (!lookup) {
+			if (tempttt == 3) while (!lookup && lookupLoop < c0_Pre_Game_Details_GUI.NumRows * c0_Pre_Game_Details_GUI.NumColumns) {
 				lookupLoop = lookupLoop + 1;
 				this.nextlookupObject = UnityEngine.GameObject.Find("" + lookupLoop);
-				if (d0a_Event_Handler_P3.currentSearchBttn3 == this.nextlookupObject.renderer.material.mainTexture) lookup = true;
+				if (this.nextlookupObject != null && d0a_Event_Handler_P3.currentSearchBttn3 == this.nextlookupObject.renderer.material.mainTexture) lookup = true;
 			}
-			int lastTransp = 0;
-			// Alpha 0 hides the target, and the disabled collider blocks touches on it.
-			UnityEngine.Color lastTranspObj = this.nextlookupObject.renderer.material.color;
-			float temp00001;
-			lastTranspObj.a = temp00001 = lastTransp;
-			UnityEngine.Color temp00002;
-			this.nextlookupObject.renderer.material.color = temp00002 = lastTranspObj;
-			this.nextlookupObject.collider.enabled = false;
-			UnityEngine.ParticleEmitter particleSystem246 = null;
-			particleSystem246 = ((UnityEngine.ParticleEmitter)(UnityEngine.Resources.Load(c0_Pre_Game_Details_GUI.tempthemeSelection + "/Particles/PE9", typeof(UnityEngine.ParticleEmitter))));
-			// Particle size scales with the target. For example, an x scale of 2 gives 1.3.
-			particleSystem246.minSize = (this.nextlookupObject.transform.localScale.x * 0.65F);
-			particleSystem246.maxSize = (this.nextlookupObject.transform.localScale.x * 0.65F);
-			UnityEngine.Object.Instantiate(particleSystem246, this.nextlookupObject.transform.position, this.nextlookupObject.transform.rotation);
-			UnityEngine.GameObject go246 = new UnityEngine.GameObject("Sab1");
-			// The temporary sound object is positioned far off and destroyed after the clip
-			// length.
-			go246.transform.position = new UnityEngine.Vector3(0, 10000, 0);
-			UnityEngine.AudioSource audSource246 = ((UnityEngine.AudioSource)(go246.AddComponent(typeof(UnityEngine.AudioSource))));
-			audSource246.clip = this.sab1AudioClip;
-			audSource246.volume = 0.6F;
-			audSource246.loop = false;
-			audSource246.Play();
-			UnityEngine.Object.Destroy(go246, this.sab1AudioClip.length);
-			float timerReduceP4 = (d3b_Time_Counter_P4.timeP4ValueCalc / 2);
-			d2a_Score_Counter_P4.scoreP4Value -= 5000;
+			// With no match (the victim has no search picture yet) nothing is hidden and the button
+			// is idle again; the unit stays spent.
+			if (lookup) {
+				int lastTransp = 0;
+				// Alpha 0 hides the target, and the disabled collider blocks touches on it.
+				UnityEngine.Color lastTranspObj = this.nextlookupObject.renderer.material.color;
+				float temp00001;
+				lastTranspObj.a = temp00001 = lastTransp;
+				UnityEngine.Color temp00002;
+				this.nextlookupObject.renderer.material.color = temp00002 = lastTranspObj;
+				this.nextlookupObject.collider.enabled = false;
+				UnityEngine.ParticleEmitter particleSystem246 = null;
+				particleSystem246 = ((UnityEngine.ParticleEmitter)(UnityEngine.Resources.Load(c0_Pre_Game_Details_GUI.tempthemeSelection + "/Particles/PE9", typeof(UnityEngine.ParticleEmitter))));
+				// Particle size scales with the target. For example, an x scale of 2 gives 1.3.
+				particleSystem246.minSize = (this.nextlookupObject.transform.localScale.x * 0.65F);
+				particleSystem246.maxSize = (this.nextlookupObject.transform.localScale.x * 0.65F);
+				UnityEngine.Object.Instantiate(particleSystem246, this.nextlookupObject.transform.position, this.nextlookupObject.transform.rotation);
+				UnityEngine.GameObject go246 = new UnityEngine.GameObject("Sab1");
+				// The temporary sound object is positioned far off and destroyed after the clip
+				// length.
+				go246.transform.position = new UnityEngine.Vector3(0, 10000, 0);
+				UnityEngine.AudioSource audSource246 = ((UnityEngine.AudioSource)(go246.AddComponent(typeof(UnityEngine.AudioSource))));
+				audSource246.clip = this.sab1AudioClip;
+				audSource246.volume = 0.6F;
+				audSource246.loop = false;
+				audSource246.Play();
+				UnityEngine.Object.Destroy(go246, this.sab1AudioClip.length);
+				float timerReduceP4 = (d3b_Time_Counter_P4.timeP4ValueCalc / 2);
+				d2a_Score_Counter_P4.scoreP4Value -= 5000;
+			} else d3f_Sab_Bttn_P4.FindBttnState = 0;
 		}
 		// Holds the target hidden each frame. Once five seconds pass, states 2 and 3 complete in
 		// the same frame.

@@ -97,6 +97,23 @@ namespace Tests
         }
 
         [Fact]
+        public void FindAndSabotageWithNoSearchPictureToAimAtSpendAUnitAndWorkOnceThereIsOne()
+        {
+            Play play = Game(2);
+            // As at a fresh start, no player has touched home yet (the statics outlive another test's game).
+            d0a_Event_Handler_P1.currentSearchBttn1 = null;
+            d0a_Event_Handler_P2.currentSearchBttn2 = null;
+            Assert.DoesNotContain("exception", play.Do(Touch("P1 Find"), Touch("P1 Sab"), "wait 2.6"));
+            Assert.Empty(Named("PE7(Clone)"));
+            Assert.Empty(Named("PE9(Clone)"));
+            Assert.Equal("Sociable_battlevel3", Texture("P1 Power Pack"));
+
+            play.Do(Touch("P1 Home"), Touch("P2 Home"), Touch("P1 Find"), Touch("P1 Sab"), "wait 2.6");
+            Assert.Equal(Play.Tile(1).transform.position, Named("PE7(Clone)").Single().transform.position);
+            Assert.False(Play.Tile(2).collider.enabled);
+        }
+
+        [Fact]
         public void SabotageHidesARivalsTargetForFiveSecondsThenItCountsAgain()
         {
             Play play = Game(2);
